@@ -163,7 +163,7 @@ public class EnemyMeleeHealth : MonoBehaviour
         if (gameObject.name == "1EvilMushroomGreen(Clone)")
         {
             life = EnemyController.mob_mushroom1Life;
-            xp = (int)EnemyController.mob_mushroom1Life;
+            xp = (int)EnemyController.mob_mushroom1Xp;
         }
         if (gameObject.name == "2EvilMushroomBlue(Clone)")
         {

@@ -55,10 +55,10 @@ public class EnemyMovement : MonoBehaviour
         }
 
 
-        if (gameObject.name == "1ForestWolfWhite(Clone)" || gameObject.name == "Boss1ForestWolfPurple(Clone)")
+        if (gameObject.name == "1ForestWolfWhite(Clone)" || gameObject.name == "1BossForestWolfPurple(Clone)")
         {
             damage = (int)EnemyController.mob_wolf1dmg;
-            if (gameObject.name == "Boss1ForestWolfPurple(Clone)")
+            if (gameObject.name == "1BossForestWolfPurple(Clone)")
             {
                 damage = (int)EnemyController.wolfBoss_dmg;
             }
@@ -120,20 +120,20 @@ public class EnemyMovement : MonoBehaviour
             runBool = "Fly Forward";
             atkTrigger = "Attack Bite";
         }
-        if (gameObject.name == "1EvilMushroomGreen(Clone)" || gameObject.name ==  "Boss1EvilMushroomGreen(Clone)")
+        if (gameObject.name == "1EvilMushroomGreen(Clone)" || gameObject.name ==  "BossEvilMushroomGreen(Clone)")
         {
             damage = (int)EnemyController.mob_mushroom1dmg;
-            if (gameObject.name == "Boss1EvilMushroomGreen(Clone)")
+            if (gameObject.name == "BossEvilMushroomGreen(Clone)")
             {
                 damage = (int)EnemyController.mob_mushroomBossdmg;
             }
             runBool = "Run";
             atkTrigger = "Punch";
         }
-        if (gameObject.name == "1ForestGolemGreen(Clone)" || gameObject.name == "Boss1ForestGolemGreen(Clone)")
+        if (gameObject.name == "1ForestGolemGreen(Clone)" || gameObject.name == "BossForestGolemGreen(Clone)")
         {
             damage = (int)EnemyController.mob_StoneGolem1dmg;
-            if (gameObject.name == "Boss1ForestGolemGreen(Clone)")
+            if (gameObject.name == "BossForestGolemGreen(Clone)")
             {
                 damage = (int)EnemyController.mob_StoneGolemBossdmg;
             }

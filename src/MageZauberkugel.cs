@@ -38,9 +38,9 @@ public class MageZauberkugel : MonoBehaviour
         if (GameInformation.Skill2 > 0 && gameObject.name == "ZauberkugelMage1(Clone)") {
             float chanceToUse   = GameInformation.ChanceToSlowEnemy / 100f;
             float randomValue   = Random.Range(0f,1f);
-            // The bolt becomes an ice bolt when the roll is above ChanceToSlowEnemy/100. So a 30
-            // percent setting makes an ice bolt in about 70 percent of casts.
-            if (randomValue > chanceToUse) {
+            // The bolt becomes an ice bolt when the roll is below ChanceToSlowEnemy/100. So a 30
+            // percent setting makes an ice bolt in about 30 percent of casts.
+            if (randomValue < chanceToUse) {
                 // Icebolt:
                 iceBoltBool     = true;
                 // The ice bolt scales damage to IceDamagePercentage. Example: 120 at 50 percent

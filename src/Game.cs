@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// A saved game entry for SaveLoad.savedGames.
+/// </summary>
+[System.Serializable]
+public class Game
+{
+}
