@@ -7,7 +7,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 // Plays host commands as a player types them, each test with its own save folder and a fixed seed.
-public abstract class Play
+public abstract class Play : IDisposable
 {
     protected readonly string Saves;
 
@@ -18,6 +18,8 @@ public abstract class Play
         Program.Register();
         Run("seed 7");
     }
+
+    public void Dispose() { if (Directory.Exists(Saves)) Directory.Delete(Saves, true); }
 
     // Runs the lines and returns what they printed; a script's exception fails the test.
     protected string Run(params string[] lines)
