@@ -58,7 +58,7 @@ public static class Program
             }
         }
         catch (MissingObject e) { Console.WriteLine("no object at " + e.Message); }
-        catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException || e is NullReferenceException)
+        catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException || e is NullReferenceException || e is KeyNotFoundException)
         {
             Console.WriteLine("cannot do: " + line);
         }
