@@ -162,6 +162,7 @@ public class CreateNewCharacter : MonoBehaviour {
         GameInformation.Skill4 = 0;
         GameInformation.Skill5 = 0;
         GameInformation.Skill6 = 0;
+        GameInformation.Skill7 = 0;
         //attribute-bonus
         GameInformation.MightyChop = false;
         GameInformation.MightyChopDmg = 0;
@@ -184,10 +185,14 @@ public class CreateNewCharacter : MonoBehaviour {
         GameInformation.BurnDmg = 0;
         GameInformation.BurnPercentageDamage = 0;
         GameInformation.BurnTime = 0;
+        GameInformation.ChanceToFreezeEnemy = 0;
+        GameInformation.ChanceToSlowEnemy = 0;
+        GameInformation.Cooldown = 0;
         GameInformation.Crystal = 0;
         // Multipliers like crit damage, gold find and magic find start at 1, not 0, which leaves
         // their base effect unchanged.
         GameInformation.CritDamage = 1;
+        GameInformation.CritChance = 0;
         GameInformation.ExpFillAmount = 0f;
         GameInformation.Fireball = false;
         GameInformation.FireballDmg = 0;
@@ -197,8 +202,10 @@ public class CreateNewCharacter : MonoBehaviour {
         GameInformation.GoldFind = 1;
         GameInformation.IceDamagePercentage = 0;
         GameInformation.InventarList = null;
+        GameInformation.LagerList = null;
         GameInformation.LootList = null;
         GameInformation.MagicFind = 1;
+        GameInformation.MoveSpeed = 0;
         GameInformation.wolfTamedBool = false;
         GameInformation.PlayerStatPoint = 0;
         //highestscore

@@ -40,6 +40,23 @@ public class MenuTests : Play
         Assert.Null(Find("Skills/Mage"));
     }
 
+    // Issue 11: a hero created after another who crafted, learned skills and wore stats saves as a fresh one.
+    [Fact]
+    public void HeroCreatedAfterAnotherStartsAfresh()
+    {
+        NewHero("Cara", mage: true);
+        string save = Directory.GetFiles(Saves, "savedGames*.gd").Single();
+        byte[] fresh = File.ReadAllBytes(save);
+        NewHero("Merlin", mage: true);
+        Run("send GoldCrystal CrystalHax", "toggle Opt1 on", "toggle Craft/Ring on", "send Items craftItem",
+            "send Skills/Mage mageSkill7", "send Skills/Mage upgradeSkill", "send Skills/Mage mageSkill2", "send Skills/Mage upgradeSkill");
+        GameInformation.CritChance = GameInformation.MoveSpeed = GameInformation.Cooldown = GameInformation.ChanceToFreezeEnemy = 123;
+        NewHero("Cara", mage: true);
+        Assert.Equal(fresh, File.ReadAllBytes(save));
+        Run("send Skills/Mage mageSkill7");
+        Assert.StartsWith("  Level 0/10", Get<Text>("Skills/Mage/SkillDescr").text);
+    }
+
     // Job 3: the new hero is saved in the menu's chosen slot and the slot list reads it back.
     [Fact]
     public void NewHeroIsSavedAndListedInItsSlot()
