@@ -139,16 +139,13 @@ public class MageZauberkugel : MonoBehaviour
 
                 if (iceBoltBool)
                     nearestEnemy.GetComponent<Mob1>().getSlowed();
+            }
 
-                // The boss check sits inside the Mob1 branch, so a MobBoss takes this damage only
-                // if it also has a Mob1 component.
-                if (nearestEnemy.GetComponent<MobBoss>()) { 
-                    nearestEnemy.GetComponent<MobBoss>().getDmg(dmg);
+            if (nearestEnemy.GetComponent<MobBoss>()) { 
+                nearestEnemy.GetComponent<MobBoss>().getDmg(dmg);
 
                 if (iceBoltBool)
                     nearestEnemy.GetComponent<MobBoss>().getSlowed();
-                }
-
             }
         }
     }

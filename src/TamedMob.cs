@@ -84,6 +84,10 @@ public class TamedMob : MonoBehaviour
                 {
                     nearestEnemy.GetComponent<MobBoss>().getDmg(dmg);
                 }
+                if (nearestEnemy.GetComponent<EnemyMeleeHealth>())
+                {
+                    nearestEnemy.GetComponent<EnemyMeleeHealth>().getDmg(dmg);
+                }
             }
         }
     }

@@ -7,7 +7,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 13-24 (the level scenes 9 and 13), the rules they rest on, and issues 4 and 5.
+// Jobs 13-24 (the level scenes 9 and 13), the rules they rest on, and issues 4, 5, 9 and 10.
 public class LevelTests : Play
 {
     // A new hero in stage 1 (scene 9), the level's monsters started.
@@ -199,7 +199,7 @@ public class LevelTests : Play
         Assert.Equal(0, Engine.Live().Count(g => g.name.StartsWith("zauberBlizzardPiece")));
     }
 
-    // Job 19: the tamed wolf follows the hero to 6.4 away, runs to the nearest monster and bites it.
+    // Job 19 and issue 9: the tamed wolf follows the hero to 6.4 away, runs to the nearest forest monster and bites it.
     [Fact]
     public void TamedWolfFollowsTheHeroAndBitesTheNearestMonster()
     {
@@ -210,12 +210,14 @@ public class LevelTests : Play
         Find("PlayerViking").transform.position = new Vector3(0, 0, -20);
         Run("frames 120");
         Near(-20 + 6.4f, Find("TamedWolf").transform.position.z, 8.5f / 60);
-        GameObject mob = Monster(0, 3, -17);
+        EnemyMeleeHealth bat = Monster(12, 3, -17).GetComponent<EnemyMeleeHealth>();
         Run("frames 30");
-        Assert.True(Vector3.Distance(mob.transform.position, Find("TamedWolf").transform.position) <= 2.25f);
-        float life = mob.GetComponent<Mob1>().life;
+        Assert.True(Vector3.Distance(bat.transform.position, Find("TamedWolf").transform.position) <= 2.25f);
+        float life = bat.life;
         Run("send TamedWolf WolfBite");
-        Assert.Equal(life - (int)(EnemyController.tamedWolfDmg - EnemyController.mob_1_DmgReduce), mob.GetComponent<Mob1>().life);
+        int bite = (int)(EnemyController.tamedWolfDmg - EnemyController.mob_1_DmgReduce);
+        Assert.Equal(bite.ToString(), Get<Text>("Canvas/DmgGuiParent(Clone)").text);
+        Assert.Equal(life - bite, bat.life);
     }
 
     // Job 20: only the hero opens a chest; it opens once, dropping five coins and its loot rolls.
@@ -308,6 +310,26 @@ public class LevelTests : Play
         List<GameObject> bolts = Engine.Live().Where(g => g.name == "ZauberkugelMage1(Clone)").ToList();
         Assert.Equal(100, bolts.Count);
         Assert.InRange(bolts.Count(b => (bool)Field(b.GetComponent<MageZauberkugel>(), "iceBoltBool")), 5, 30);
+    }
+
+    // Issue 10, jobs 16 and 18: an ice bolt hurts the MobBoss, less its reduction, and slows it.
+    [Fact]
+    public void IceBoltHurtsAndSlowsTheMobBoss()
+    {
+        NewHero("Bob", mage: true);
+        GameInformation.PlayerDamage = 100;
+        GameInformation.Skill2 = 1;
+        GameInformation.ChanceToSlowEnemy = 100;
+        GameInformation.IceDamagePercentage = 100;
+        Run("send Page1 startLevel1", "frames 2");
+        MobBoss boss = Boss(5, 0, 5).GetComponent<MobBoss>();
+        Run("frames 1");
+        float life = boss.life;
+        Run("send PlayerMage castBolt", "frames 20");
+        int shown = int.Parse(Get<Text>("Canvas/DmgGuiParent(Clone)").text);
+        Assert.InRange(shown, (int)(90 - EnemyController.mobBoss_DmgReduce), (int)(110 - EnemyController.mobBoss_DmgReduce));
+        Assert.Equal(life - shown, boss.life);
+        Assert.Equal(1.45f, (float)Field(boss.GetComponent<EnemyMovement>(), "speed"));
     }
 
     // Issue 5 (2): the mushroom and golem bosses hit with their boss damage (a Warrior takes 70%).
