@@ -316,12 +316,11 @@ public class LevelTests : Play
     [Fact]
     public void IceBoltHurtsAndSlowsTheMobBoss()
     {
-        NewHero("Bob", mage: true);
+        Stage1(mage: true);
         GameInformation.PlayerDamage = 100;
         GameInformation.Skill2 = 1;
         GameInformation.ChanceToSlowEnemy = 100;
         GameInformation.IceDamagePercentage = 100;
-        Run("send Page1 startLevel1", "frames 2");
         MobBoss boss = Boss(5, 0, 5).GetComponent<MobBoss>();
         Run("frames 1");
         float life = boss.life;
