@@ -61,15 +61,15 @@ public class CreateNewCharacter : MonoBehaviour {
         {
             playerName = iField.text;
 
-            // If no class was picked, PlayerClass is never assigned and CreateNewPlayer reads
-            // PlayerClass, so a class must be selected first.
+            // If no class was picked, the hero is a Warrior, as EquipNewCharacter gives him the
+            // sword.
             if (isMageClass)
             {
                 Debug.Log("isMageClass is true");
                 newPlayer.PlayerClass = new BaseMageClass();
             }
 
-            else if (isWarriorClass)
+            else
             {
                 newPlayer.PlayerClass = new BaseWarriorClass();
             }

@@ -32,6 +32,8 @@ public class MoveItem : MonoBehaviour {
                 lootBag = new List<BaseStatItem>(GameInformation.LootList);
             }
             else { lootBag = new List<BaseStatItem>(); }
+            // The toggles' names index the bag as shown, before any item was moved.
+            List<BaseStatItem> shownLootBag = new List<BaseStatItem>(lootBag);
 
             if (GameInformation.InventarList != null)
             {
@@ -43,7 +45,7 @@ public class MoveItem : MonoBehaviour {
             GameObject[] tempItemsInLootbag = GameObject.FindGameObjectsWithTag("ItemLootbag");
             foreach (GameObject itemInLootbag in tempItemsInLootbag)
             {
-                if (itemInLootbag.GetComponent<Toggle>().isOn)
+                if (itemInLootbag.GetComponent<Toggle>().isOn && itemInLootbag.name != "Empty")
                 {
                     foreach (BaseStatItem item in lootBag)
                     {
@@ -55,11 +57,11 @@ public class MoveItem : MonoBehaviour {
 
                     //man fügt dem spieler inventar das gewählte object hinzu
                     BaseStatItem tempItem = new BaseStatItem();
-                    tempItem = lootBag[pos];
+                    tempItem = shownLootBag[pos];
                     playerInventory.Add(tempItem);
 
                     //man löscht das object aus der Lootbag
-                    lootBag.RemoveAt(pos);
+                    lootBag.Remove(tempItem);
 
                     // Both lists are written back after each moved item, so GameInformation holds
                     // the state after every step.
@@ -95,12 +97,13 @@ public class MoveItem : MonoBehaviour {
             playerInventory = new List<BaseStatItem>(GameInformation.InventarList);
         }
         else { playerInventory = new List<BaseStatItem>(); }
+        List<BaseStatItem> shownInventory = new List<BaseStatItem>(playerInventory);
 
         //alle item prefabs im inventar
         GameObject[] tempItemsInInventory = GameObject.FindGameObjectsWithTag("ItemInventar");
         foreach (GameObject itemInventory in tempItemsInInventory)
         {
-            if (itemInventory.GetComponent<Toggle>().isOn)
+            if (itemInventory.GetComponent<Toggle>().isOn && itemInventory.name != "Empty")
             {
 
                 //der name wird auf die nummber des elements im inventar gesetzt
@@ -109,11 +112,11 @@ public class MoveItem : MonoBehaviour {
 
                 //man fügt der lagerList das gewählte object hinzu
                 BaseStatItem tempItem = new BaseStatItem();
-                tempItem = playerInventory[pos];
+                tempItem = shownInventory[pos];
                 lagerList.Add(tempItem);
 
                 //man löscht das laufene object aus der spielerinvetar
-                playerInventory.RemoveAt(pos);
+                playerInventory.Remove(tempItem);
 
                 //var setzten
                 GameInformation.InventarList = playerInventory;
@@ -186,15 +189,14 @@ public class MoveItem : MonoBehaviour {
                         break;
                     }
                 }
-                // This looks only at the item right after the first artefact. For a bag of
-                // Artefact, Artefact, Ring, numberArtefact is 1, the item at index 1 is an
-                // artefact, so numberTwoArtifact becomes 2 and slot "2" maps to index 1. The count
-                // check keeps the index inside the bag when the first artefact is the last item.
+                // A second artefact is any artefact after the first one. For a bag of Artefact,
+                // Ring, Artefact, numberArtefact is 1, the item at index 2 is an artefact at or
+                // after index 1, so numberTwoArtifact becomes 2 and slot "2" maps to index 2.
                 foreach (BaseStatItem item in equippdBag)
                 {
 
                     if (equippdBag.Count - 1 >= numberArtefact)
-                    { if (item.ItemName == "Artefact" && equippdBag[numberArtefact].ItemName == "Artefact")
+                    { if (item.ItemName == "Artefact" && equippdBag.IndexOf(item) >= numberArtefact)
                         {
                             numberTwoArtifact++;
                             break;
@@ -228,14 +230,14 @@ public class MoveItem : MonoBehaviour {
                         numberTwoRing++;
                         break; }
                 }
-                // Same check for rings: a second ring counts only when it directly follows the
-                // first one in the equipped list.
+                // Same check for rings: a second ring is any ring after the first one in the
+                // equipped list.
                 foreach (BaseStatItem item in equippdBag)
                 {
 
                     if (equippdBag.Count - 1 >= numberRing)
                     {
-                        if (item.ItemName == "Ring" && equippdBag[numberRing].ItemName == "Ring")
+                        if (item.ItemName == "Ring" && equippdBag.IndexOf(item) >= numberRing)
                         {
                             numberTwoRing++;
                             break;
@@ -255,13 +257,13 @@ public class MoveItem : MonoBehaviour {
                 // is the one taken.
                 if (itemEquipp.name == "0") { selectedItemPosition = numberAmulett - 1; }
                 if (itemEquipp.name == "1") { selectedItemPosition = numberArtefact - 1; }
-                if (itemEquipp.name == "2" && numberTwoArtifact == 2) { selectedItemPosition = numberArtefact; }
+                if (itemEquipp.name == "2" && numberTwoArtifact == 2) { selectedItemPosition = equippdBag.FindIndex(numberArtefact, i => i.ItemName == "Artefact"); }
                 if (itemEquipp.name == "3") { selectedItemPosition = numberChest - 1; }
                 if (itemEquipp.name == "4") { selectedItemPosition = numberFeet - 1; }
                 if (itemEquipp.name == "5") { selectedItemPosition = numberGloves - 1; }
                 if (itemEquipp.name == "6") { selectedItemPosition = numberLegs - 1; }
                 if (itemEquipp.name == "7") { selectedItemPosition = numberRing - 1; }
-                if (itemEquipp.name == "8" && numberTwoRing == 2) { selectedItemPosition = numberRing; }
+                if (itemEquipp.name == "8" && numberTwoRing == 2) { selectedItemPosition = equippdBag.FindIndex(numberRing, i => i.ItemName == "Ring"); }
                 if (itemEquipp.name == "9") { selectedItemPosition = numberWeapon - 1; }
 
                 
@@ -325,6 +327,7 @@ public class MoveItem : MonoBehaviour {
             playerInventory = new List<BaseStatItem>(GameInformation.InventarList);
         }
         else { playerInventory = new List<BaseStatItem>(); }
+        List<BaseStatItem> shownLagerList = new List<BaseStatItem>(lagerList);
 
         //alle item prefabs im lager
         GameObject[] tempItemsAusLager = GameObject.FindGameObjectsWithTag("ItemChest");
@@ -339,11 +342,11 @@ public class MoveItem : MonoBehaviour {
 
                 //man fügt dem spieler inventar das gewählte object hinzu
                 BaseStatItem tempItem = new BaseStatItem();
-                tempItem = lagerList[pos];
+                tempItem = shownLagerList[pos];
                 playerInventory.Add(tempItem);
 
                 //man löscht das laufene object aus dem lager
-                lagerList.RemoveAt(pos);
+                lagerList.Remove(tempItem);
 
                 //var setzten
                 GameInformation.InventarList = playerInventory;
@@ -372,6 +375,7 @@ public class MoveItem : MonoBehaviour {
             playerInventory = new List<BaseStatItem>(GameInformation.InventarList);
         }
         else { playerInventory = new List<BaseStatItem>(); }
+        List<BaseStatItem> shownInventory = new List<BaseStatItem>(playerInventory);
 
         //alle ausgerüstete item prefabs
         GameObject[] tempItemEquittp = GameObject.FindGameObjectsWithTag("ItemEquipped");
@@ -414,7 +418,7 @@ public class MoveItem : MonoBehaviour {
 
                     if (equippdBag.Count - 1 >= numberArtefact)
                     {
-                        if (item.ItemName == "Artefact" && equippdBag[numberArtefact].ItemName == "Artefact")
+                        if (item.ItemName == "Artefact" && equippdBag.IndexOf(item) >= numberArtefact)
                         {
                             numberTwoArtifact++;
                             break;
@@ -455,7 +459,7 @@ public class MoveItem : MonoBehaviour {
 
                     if (equippdBag.Count - 1 >= numberRing)
                     {
-                        if (item.ItemName == "Ring" && equippdBag[numberRing].ItemName == "Ring")
+                        if (item.ItemName == "Ring" && equippdBag.IndexOf(item) >= numberRing)
                         {
                             numberTwoRing++;
                             break;
@@ -472,13 +476,13 @@ public class MoveItem : MonoBehaviour {
                 // to position 0.
                 if (itemEquiptp.name == "0") { selectedItemPosition = numberAmulett - 1; }
                 if (itemEquiptp.name == "1") { selectedItemPosition = numberArtefact - 1; }
-                if (itemEquiptp.name == "2" && numberTwoArtifact == 2) { selectedItemPosition = numberArtefact; }
+                if (itemEquiptp.name == "2" && numberTwoArtifact == 2) { selectedItemPosition = equippdBag.FindIndex(numberArtefact, i => i.ItemName == "Artefact"); }
                 if (itemEquiptp.name == "3") { selectedItemPosition = numberChest - 1; }
                 if (itemEquiptp.name == "4") { selectedItemPosition = numberFeet - 1; }
                 if (itemEquiptp.name == "5") { selectedItemPosition = numberGloves - 1; }
                 if (itemEquiptp.name == "6") { selectedItemPosition = numberLegs - 1; }
                 if (itemEquiptp.name == "7") { selectedItemPosition = numberRing - 1; }
-                if (itemEquiptp.name == "8" && numberTwoRing == 2) { selectedItemPosition = numberRing; }
+                if (itemEquiptp.name == "8" && numberTwoRing == 2) { selectedItemPosition = equippdBag.FindIndex(numberRing, i => i.ItemName == "Ring"); }
                 if (itemEquiptp.name == "9") { selectedItemPosition = numberWeapon - 1; }
 
                 int priceEquippt = selectedItemPosition;
@@ -528,8 +532,8 @@ public class MoveItem : MonoBehaviour {
                 int pos = int.Parse(itemInInventar.name);
 
                 //man fügt dem gold hinzu und löscht das item aus dem inventar
-                GameInformation.Gold += playerInventory[pos].GoldValue;
-                playerInventory.RemoveAt(pos);
+                GameInformation.Gold += shownInventory[pos].GoldValue;
+                playerInventory.Remove(shownInventory[pos]);
                 GameInformation.InventarList = playerInventory;
             }
             
@@ -549,17 +553,18 @@ public class MoveItem : MonoBehaviour {
         {
             lootBag = new List<BaseStatItem>();
         }
+        List<BaseStatItem> shownLootBag = new List<BaseStatItem>(lootBag);
         GameObject[] tempItemsInLootbag = GameObject.FindGameObjectsWithTag("ItemLootbag");
         foreach (GameObject itemInLootbag in tempItemsInLootbag)
         {
-            if (itemInLootbag.GetComponent<Toggle>().isOn)
+            if (itemInLootbag.GetComponent<Toggle>().isOn && itemInLootbag.name != "Empty")
             {
                 int pos = int.Parse(itemInLootbag.name);
 
                 //man fügt dem gold hinzu und löscht das item aus der lootbag
-                GameInformation.Gold += lootBag[pos].GoldValue;
+                GameInformation.Gold += shownLootBag[pos].GoldValue;
                 GameInformation.LootList = lootBag;
-                lootBag.RemoveAt(pos);
+                lootBag.Remove(shownLootBag[pos]);
 
 
             }
@@ -632,6 +637,7 @@ public class MoveItem : MonoBehaviour {
         {
             lagerList = new List<BaseStatItem>();
         }
+        List<BaseStatItem> shownLagerList = new List<BaseStatItem>(lagerList);
 
         GameObject[] tempItemsAusLager = GameObject.FindGameObjectsWithTag("ItemChest");
         foreach (GameObject itemAusLager in tempItemsAusLager)
@@ -641,9 +647,9 @@ public class MoveItem : MonoBehaviour {
                 int pos = int.Parse(itemAusLager.name);
 
                 //man fügt dem gold hinzu und löscht das item aus dem lager
-                GameInformation.Gold += lagerList[pos].GoldValue;
+                GameInformation.Gold += shownLagerList[pos].GoldValue;
                 GameInformation.LagerList = lagerList;
-                lagerList.RemoveAt(pos);
+                lagerList.Remove(shownLagerList[pos]);
 
 
             }
@@ -667,12 +673,13 @@ public class MoveItem : MonoBehaviour {
             playerInventory = new List<BaseStatItem>(GameInformation.InventarList);
         }
         else { playerInventory = new List<BaseStatItem>(); }
+        List<BaseStatItem> shownInventory = new List<BaseStatItem>(playerInventory);
 
         //alle item prefabs im inventar
         GameObject[] tempItemsInInventar = GameObject.FindGameObjectsWithTag("ItemInventar");
         foreach (GameObject itemInInventar in tempItemsInInventar)
         {
-            if (itemInInventar.GetComponent<Toggle>().isOn)
+            if (itemInInventar.GetComponent<Toggle>().isOn && itemInInventar.name != "Empty")
             {
                 // The name is the index of the item in the inventory that is to be equipped.
                 int pos = int.Parse(itemInInventar.name);
@@ -680,20 +687,20 @@ public class MoveItem : MonoBehaviour {
 
                 //man fügt der ausgerustete items das gewählte object aus dem spieler inventar hinzu
                 BaseStatItem tempItem = new BaseStatItem();
-                tempItem = playerInventory[pos];
+                tempItem = shownInventory[pos];
 
                 Debug.Log("ID: " + tempItem.ItemID);
 
                 //Mage können die Gegenstände mit ID 1000 bis 2000 nicht ausrüsten
                 if (tempItem.ItemID >= 1000 && tempItem.ItemID <= 2000 && GameInformation.CharacterClassName == "Mage")
                 {
-                    break;
+                    continue;
                 }
 
                 //Warrior können die Gegenstände ab ID 2000 nicht ausrüsten
                 if (tempItem.ItemID >= 2000 && GameInformation.CharacterClassName == "Warrior")
                 {
-                    break;
+                    continue;
                 }
 
 
@@ -1018,9 +1025,7 @@ public class MoveItem : MonoBehaviour {
                     GameInformation.Luck += tempItem.Luck; GameInformation.Resistance += tempItem.Resistance;
                 
                 equippdBag.Add(tempItem);
-                // Items taken off were appended at the end of the inventory, so the index of the
-                // selected item is still valid here.
-                playerInventory.RemoveAt(pos);
+                playerInventory.Remove(tempItem);
 
                 GameInformation.InventarList = playerInventory;
                 GameInformation.EquippedList = equippdBag;
@@ -1084,6 +1089,8 @@ public class MoveItem : MonoBehaviour {
                     if (gameObject.name == "Artefact") { tempItem = craftItemArmor.CraftArtefact(); }
                 }
             }
+            // Without a chosen kind nothing is crafted and no crystal is spent.
+            if (tempItem.ItemName == null) { CraftItem.ChanceForLegendary = 5; return; }
 
             // The crafted item always goes into the chest, never straight into the inventory.
             if (GameInformation.LagerList != null)

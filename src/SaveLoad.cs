@@ -163,8 +163,8 @@
                     {
                         bf = new BinaryFormatter();
                         file = File.Open(Application.persistentDataPath + "/savedGames1.gd", FileMode.Open);
-                        loadedGameData = (CharacterContainer)bf.Deserialize(file);
-                        file.Close();
+                        try { loadedGameData = (CharacterContainer)bf.Deserialize(file); }
+                        finally { file.Close(); }
                     }
 
                     break;
@@ -173,8 +173,8 @@
                     {
                         bf = new BinaryFormatter();
                         file = File.Open(Application.persistentDataPath + "/savedGames2.gd", FileMode.Open);
-                        loadedGameData = (CharacterContainer)bf.Deserialize(file);
-                        file.Close();
+                        try { loadedGameData = (CharacterContainer)bf.Deserialize(file); }
+                        finally { file.Close(); }
                     }
 
                     break;
@@ -183,8 +183,8 @@
                     {
                         bf = new BinaryFormatter();
                         file = File.Open(Application.persistentDataPath + "/savedGames3.gd", FileMode.Open);
-                        loadedGameData = (CharacterContainer)bf.Deserialize(file);
-                        file.Close();
+                        try { loadedGameData = (CharacterContainer)bf.Deserialize(file); }
+                        finally { file.Close(); }
                     }
 
                     break;
@@ -193,8 +193,8 @@
                     {
                         bf = new BinaryFormatter();
                         file = File.Open(Application.persistentDataPath + "/savedGames4.gd", FileMode.Open);
-                        loadedGameData = (CharacterContainer)bf.Deserialize(file);
-                        file.Close();
+                        try { loadedGameData = (CharacterContainer)bf.Deserialize(file); }
+                        finally { file.Close(); }
                     }
 
                     break;
@@ -203,8 +203,8 @@
                     {
                         bf = new BinaryFormatter();
                         file = File.Open(Application.persistentDataPath + "/savedGames5.gd", FileMode.Open);
-                        loadedGameData = (CharacterContainer)bf.Deserialize(file);
-                        file.Close();
+                        try { loadedGameData = (CharacterContainer)bf.Deserialize(file); }
+                        finally { file.Close(); }
                     }
 
                 break;

@@ -40,6 +40,15 @@ public class MenuTests : Play
         Assert.Null(Find("Skills/Mage"));
     }
 
+    // A hero created with a name but no class picked is a Warrior with the sword.
+    [Fact]
+    public void HeroWithoutAPickedClassIsAWarrior()
+    {
+        Run("scene 1", "type Creator/NameField Bob", "send Creator CreateCharacterButton", "frames 2");
+        Assert.Equal(("HeroHouse", "Warrior"), (Scene(), GameInformation.CharacterClassName));
+        Assert.Equal(new[] { "Chest", "Sword" }, GameInformation.EquippedList.Select(i => i.ItemName));
+    }
+
     // Issue 11: a hero created after another who crafted, learned skills and wore stats saves as a fresh one.
     [Fact]
     public void HeroCreatedAfterAnotherStartsAfresh()
