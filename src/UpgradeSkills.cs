@@ -150,7 +150,7 @@ public class UpgradeSkills : MonoBehaviour {
         case 3:
                 intDMG = 30;
                 intATK = 20;
-                intLIFEREG = 1.5f;
+                intLIFEREG = 1.25f;
                 addintDMG = 5;
                 addintATK = 5;
                 addintLIFEREG = 0.25f;
@@ -158,7 +158,7 @@ public class UpgradeSkills : MonoBehaviour {
         case 4:
                 intDMG = 35;
                 intATK = 25;
-                intLIFEREG = 2f;
+                intLIFEREG = 1.5f;
                 addintDMG = 5;
                 addintATK = 5;
                 addintLIFEREG = 0.25f;
@@ -166,7 +166,7 @@ public class UpgradeSkills : MonoBehaviour {
         case 5:
                 intDMG = 35;
                 intATK = 25;
-                intLIFEREG = 2f;
+                intLIFEREG = 1.5f;
                 addintDMG = 5;
                 addintATK = 5;
                 addintLIFEREG = 0.25f;
@@ -181,7 +181,7 @@ public class UpgradeSkills : MonoBehaviour {
         switch (GameInformation.Skill2) {
             case 0: 
                 // The first point grants 200%, later points 30% each, so totals run 200, 230, 260,
-                // 290, 320; the 350 shown at level 4 does not match 320.
+                // 290, 320.
                 intDMG = 200;
                 intCD = 2;
                 addintDMG = 200;
@@ -206,13 +206,13 @@ public class UpgradeSkills : MonoBehaviour {
                 addintCD = 2;
                 break;
             case 4:
-                intDMG = 350;
+                intDMG = 320;
                 intCD = 2;
                 addintDMG = 30;
                 addintCD = 2;
                 break;
             case 5:
-                intDMG = 350;
+                intDMG = 320;
                 intCD = 2;
                 addintDMG = 30;
                 addintCD = 2;
@@ -412,8 +412,8 @@ public class UpgradeSkills : MonoBehaviour {
                 addintLIFE = 0.5f;
                 break;
         case 10:
-                intDmgReduce = 12;
-                intLIFE = 9f;
+                intDmgReduce = 11;
+                intLIFE = 8.5f;
                 addintDmgReduce = 1;
                 addintLIFE = 0.5f;
                 break;

@@ -232,23 +232,23 @@ public class UpgradeSkillsMage: MonoBehaviour
                 addintDMG = 100;
                 break;
             case 1:
-                intDMG = 110;
-                addintDMG = 20;
-                break;
-            case 2:
                 intDMG = 120;
                 addintDMG = 20;
                 break;
+            case 2:
+                intDMG = 140;
+                addintDMG = 20;
+                break;
             case 3:
-                intDMG = 130;
+                intDMG = 160;
                 addintDMG = 20;
                 break;
             case 4:
-                intDMG = 145;
+                intDMG = 185;
                 addintDMG = 25;
                 break;
             case 5:
-                intDMG = 145;
+                intDMG = 185;
                 addintDMG = 25;
                 break;
         }
@@ -262,19 +262,19 @@ public class UpgradeSkillsMage: MonoBehaviour
         switch (GameInformation.Skill4)
         {
             case 0:
-                intDMG = 50; burnTime = 5f;
+                intDMG = 60; burnTime = 5f;
                 addintDMG = 60; addburnTime = 5f;
                 break;
             case 1:
-                intDMG = 60; burnTime = 5.5f;
+                intDMG = 70; burnTime = 5.5f;
                 addintDMG = 10; addburnTime = 0.5f;
                 break;
             case 2:
-                intDMG = 70; burnTime = 6f;
+                intDMG = 80; burnTime = 6f;
                 addintDMG = 10; addburnTime = 0.5f;
                 break;
             case 3:
-                intDMG = 80; burnTime = 6.5f;
+                intDMG = 90; burnTime = 6.5f;
                 addintDMG = 10; addburnTime = 0.5f;
                 break;
             case 4:
@@ -372,7 +372,7 @@ public class UpgradeSkillsMage: MonoBehaviour
                 addintDMG = 5; addchanceToSlow = 2;
                 break;
             case 10:
-                intDMG = 65; chanceToSlow = 22;
+                intDMG = 60; chanceToSlow = 20;
                 addintDMG = 5; addchanceToSlow = 2;
                 break;
             case 11:
@@ -431,7 +431,7 @@ public class UpgradeSkillsMage: MonoBehaviour
                 addintDMG = 5; addchanceToSlow = 5;
                 break;
             case 10:
-                intDMG = 65; chanceToSlow = 55;
+                intDMG = 60; chanceToSlow = 50;
                 addintDMG = 5; addchanceToSlow = 5;
                 break;
             case 11:
