@@ -345,8 +345,12 @@ public class EnemyMeleeHealth : MonoBehaviour
     /// </summary>
     public void getDmg(float dmg)
     {
-        //remove armor value of mobs from incoming damage
+        //remove armor value of mobs from incoming damage, leaving at least 1
         dmg -= EnemyController.mob_1_DmgReduce;
+        if (dmg < 1)
+        {
+            dmg = 1;
+        }
         // The floating text shows the whole part only. Values above 1000 are shown in thousands by
         // integer division, so 2500 shows as "2K" and 1000 itself shows as "1000".
         int test = (int)dmg;

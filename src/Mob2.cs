@@ -44,9 +44,12 @@ public class Mob2 : MonoBehaviour
 
     public void getDmg(float dmg)
     {
-        // A flat reduction is taken off each hit, and the rest is cut to an int. A hit smaller
-        // than the reduction comes out negative and heals. Example: 2999 shows "2K".
+        // A flat reduction is taken off each hit, and the rest is cut to an int. A hit no bigger
+        // than the reduction plus 1 still deals 1. Example: 2999 shows "2K".
         dmg -= EnemyController.mob_2_DmgReduce;
+        if (dmg < 1) {
+            dmg = 1;
+        }
         int valueint = (int)dmg;
         string dmgValState = valueint.ToString();
         if (dmg > 1000) {

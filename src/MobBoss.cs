@@ -39,9 +39,12 @@ public class MobBoss : MonoBehaviour {
     }
 
     public void getDmg (float dmg) {
-        // A flat reduction is taken off each hit, and the rest is cut to an int. A hit smaller
-        // than the reduction comes out negative and heals. Example: 1500 shows "1K".
+        // A flat reduction is taken off each hit, and the rest is cut to an int. A hit no bigger
+        // than the reduction plus 1 still deals 1. Example: 1500 shows "1K".
         dmg -= EnemyController.mobBoss_DmgReduce;
+        if (dmg < 1) {
+            dmg = 1;
+        }
         int valueint = (int)dmg;
         string dmgValState = valueint.ToString();
         if (dmg > 1000) {

@@ -7,7 +7,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 13-24 (the level scenes 9 and 13), the rules they rest on, and issues 4, 5, 9 and 10.
+// Jobs 13-24 (the level scenes 9 and 13), the rules they rest on, and issues 4, 5, 9, 10 and 16.
 public class LevelTests : Play
 {
     // A new hero in stage 1 (scene 9), the level's monsters started.
@@ -218,6 +218,25 @@ public class LevelTests : Play
         int bite = (int)(EnemyController.tamedWolfDmg - EnemyController.mob_1_DmgReduce);
         Assert.Equal(bite.ToString(), Get<Text>("Canvas/DmgGuiParent(Clone)").text);
         Assert.Equal(life - bite, bat.life);
+    }
+
+    // Issue 16 (5, 6, 12, 13, 15): a bite below a monster's damage reduction still takes 1 life and shows 1.
+    [Fact]
+    public void BiteBelowTheDamageReductionStillTakesOneLife()
+    {
+        NewHero();
+        EnemyController.tamedWolfDmg = 1;
+        Run("send Page1 startLevel1", "frames 2");
+        foreach (Component health in new Component[] { Monster(1, 200, 0).GetComponent<Mob2>(), Monster(2, 300, 0).GetComponent<Mob3>(),
+            Monster(3, 400, 0).GetComponent<Mob4>(), Monster(4, 500, 0).GetComponent<Mob5>(), Boss(5, 600, 0).GetComponent<MobBoss>() })
+        {
+            Find("TamedWolf").transform.position = health.transform.position + new Vector3(1, 0, 0);
+            Run("frames 1");
+            float life = (float)health.GetType().GetField("life").GetValue(health);
+            Run("send TamedWolf WolfBite");
+            Assert.Equal(life - 1, (float)health.GetType().GetField("life").GetValue(health));
+            Assert.Equal("1", Engine.Live().Last(g => g.name == "DmgGuiParent(Clone)").GetComponent<Text>().text);
+        }
     }
 
     // Job 20: only the hero opens a chest; it opens once, dropping five coins and its loot rolls.
