@@ -234,8 +234,8 @@ public class MapGenerator : MonoBehaviour
         });
         int x = int.Parse(array[0]);
         int num = int.Parse(array[1]);
-        // Each later block overrides num3, so only the highest matching stage tier decides. A num2
-        // left at 0 falls to the else branches, which give bosses 5 to 8.
+        // Each later block overrides num3, so only the highest matching stage tier decides. A tier's
+        // pick applies only above its stage, so stages 7, 14, 21, 28 and 35 keep their fixed boss.
         int num2 = 0;
         int num3 = Random.Range(5, 8);
         if (GameInformation.ActualLevel > 4)
@@ -254,7 +254,7 @@ public class MapGenerator : MonoBehaviour
         {
             num3 = 0;
         }
-        else
+        else if (GameInformation.ActualLevel > 7)
         {
             num3 = Random.Range(5, 9);
         }
@@ -266,11 +266,11 @@ public class MapGenerator : MonoBehaviour
         {
             num2 = Random.Range(0, 6);
         }
-        if (num2 > 3)
+        if (GameInformation.ActualLevel > 14 && num2 > 3)
         {
             num3 = Random.Range(0, 2);
         }
-        else
+        else if (GameInformation.ActualLevel > 14)
         {
             num3 = Random.Range(5, 9);
         }
@@ -282,11 +282,11 @@ public class MapGenerator : MonoBehaviour
         {
             num2 = Random.Range(0, 6);
         }
-        if (num2 > 2)
+        if (GameInformation.ActualLevel > 21 && num2 > 2)
         {
             num3 = Random.Range(0, 3);
         }
-        else
+        else if (GameInformation.ActualLevel > 21)
         {
             num3 = Random.Range(5, 9);
         }
@@ -298,11 +298,11 @@ public class MapGenerator : MonoBehaviour
         {
             num2 = Random.Range(0, 6);
         }
-        if (num2 > 1)
+        if (GameInformation.ActualLevel > 28 && num2 > 1)
         {
             num3 = Random.Range(0, 4);
         }
-        else
+        else if (GameInformation.ActualLevel > 28)
         {
             num3 = Random.Range(5, 9);
         }

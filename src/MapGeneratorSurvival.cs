@@ -298,7 +298,7 @@ public class MapGeneratorSurvival : MonoBehaviour {
 
     if(rOld > 4) {
       rC = 0;
-    } else {
+    } else if(GameInformation.ActualLevel > 7) {
       rC = Random.Range(5,9);
     }
 
@@ -309,9 +309,9 @@ public class MapGeneratorSurvival : MonoBehaviour {
     if(GameInformation.ActualLevel > 14)
       rOld = Random.Range(0,6);
 
-    if(rOld > 3) {
+    if(GameInformation.ActualLevel > 14 && rOld > 3) {
       rC = Random.Range(0,2);
-    } else {
+    } else if(GameInformation.ActualLevel > 14) {
       rC = Random.Range(5,9);
     }
 
@@ -323,9 +323,9 @@ public class MapGeneratorSurvival : MonoBehaviour {
     if(GameInformation.ActualLevel > 21)
       rOld = Random.Range(0,6);
 
-    if(rOld > 2) {
+    if(GameInformation.ActualLevel > 21 && rOld > 2) {
       rC = Random.Range(0,3);
-    } else {
+    } else if(GameInformation.ActualLevel > 21) {
       rC = Random.Range(5,9);
     }
 
@@ -336,9 +336,9 @@ public class MapGeneratorSurvival : MonoBehaviour {
     if(GameInformation.ActualLevel > 28)
       rOld = Random.Range(0,6);
 
-    if(rOld > 1) {
+    if(GameInformation.ActualLevel > 28 && rOld > 1) {
       rC = Random.Range(0,4);
-    } else {
+    } else if(GameInformation.ActualLevel > 28) {
       rC = Random.Range(5,9);
     }
 

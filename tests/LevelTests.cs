@@ -59,6 +59,19 @@ public class LevelTests : Play
         Assert.True(Engine.Live().Count(g => g.name.StartsWith("Scenery")) > floor.Length);
     }
 
+    // Issue 16 (4): stages 7, 14, 21 and 28 bring their own boss: the bunny's, the bee's, the bat's and the fairy's.
+    [Fact]
+    public void EverySeventhStageBringsItsOwnBoss()
+    {
+        NewHero();
+        for (int stage = 7; stage <= 28; stage += 7)
+        {
+            GameInformation.ActualLevel = stage;
+            Run("scene 9");
+            Assert.Equal(1, Count(Map().bossMob[stage / 7 - 1].name + "(Clone)"));
+        }
+    }
+
     // Job 14: survival sends two spawners a wave, every 10 s, then every 9 s after eight waves, then a boss.
     [Fact]
     public void SurvivalSendsWavesThatComeFasterThenABoss()
