@@ -16,7 +16,7 @@ public class BlizzardAttack : MonoBehaviour {
     void Start() {
         dmg = GameInformation.PlayerDamage;
         //Schaden wird um den Eisschaden erhöht
-        iceDmg = dmg * (1 + (GameInformation.IceDamagePercentage / 100f) * (1 + GameInformation.BlizzardDmg / 100)) ;
+        iceDmg = dmg * (1 + GameInformation.IceDamagePercentage / 100f) * (1 + GameInformation.BlizzardDmg / 100f);
         dmg = iceDmg;
     }
 

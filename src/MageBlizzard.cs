@@ -28,7 +28,7 @@ public class MageBlizzard : MonoBehaviour
         // piece every 24 frames, until blizzardTime reaches GameInformation.BlizzardTime.
         if (blizzardTime < GameInformation.BlizzardTime && timeToSpawn > 0.39f) {
             // Zeit für blizzard
-            blizzardPiece = Instantiate(Resources.Load("zauberBlizzardPiece", typeof(GameObject))) as GameObject;
+            blizzardPiece = Resources.Load("zauberBlizzardPiece", typeof(GameObject)) as GameObject;
             int randomX = Random.Range(1,7);
             int randomZ = Random.Range(1,7);
             int randomY = Random.Range(1,7);

@@ -212,6 +212,28 @@ public class LevelTests : Play
         Assert.Equal(0, Engine.Live().Count(g => g.name.StartsWith("zauberBlizzardPiece")));
     }
 
+    // Issue 16 (10, 11): each blizzard tick drops one piece, whose damage takes the blizzard bonus with no ice bonus.
+    [Fact]
+    public void BlizzardTickDropsOnePieceWithTheBlizzardBonus()
+    {
+        Stage1(mage: true);
+        GameInformation.PlayerDamage = 100;
+        GameInformation.BlizzardDmg = 50;
+        GameInformation.BlizzardTime = 1;
+        Monster(15, 4, 4);
+        Run("frames 1", "send PlayerMage castBlizzard");
+        HashSet<GameObject> pieces = new HashSet<GameObject>();
+        string shown = null;
+        for (int frame = 0; frame < 100; frame++)
+        {
+            Run("frames 1");
+            pieces.UnionWith(Engine.Live().Where(g => g.name.StartsWith("zauberBlizzardPiece")));
+            shown = shown ?? Find("Canvas/DmgGuiParent(Clone)")?.GetComponent<Text>().text;
+        }
+        Assert.Equal(2, pieces.Count);
+        Assert.InRange(int.Parse(shown), (int)(135 - EnemyController.mob_1_DmgReduce), (int)(165 - EnemyController.mob_1_DmgReduce));
+    }
+
     // Job 19 and issue 9: the tamed wolf follows the hero to 6.4 away, runs to the nearest forest monster and bites it.
     [Fact]
     public void TamedWolfFollowsTheHeroAndBitesTheNearestMonster()
