@@ -41,11 +41,11 @@ public class TamedMob : MonoBehaviour
         //Every frame, we check if an enemy is spawned and if so, the TamedWolf will run towards the nearest enemy while attacking everytime he gets near it
         if (GameObject.FindGameObjectWithTag("Enemy"))
         {
-            // closestEnemy must run before move, because move reads nearestEnemy and has no target
-            // until it is set.
+            // closestEnemy must run before move, because move reads nearestEnemy; with no enemy
+            // left move has no target and follows the player.
             closestEnemy();
-            move();
         }
+        move();
     }
     //This method should be triggered by the Animation Event. At the end of attack-animation, we check for all enemy types with different scripts
     //If the nearest enemy is within reach, damage is dealt --> one bite damage
@@ -134,7 +134,7 @@ public class TamedMob : MonoBehaviour
 
     public void move()
     {
-        float distance = Vector3.Distance(nearestEnemy.transform.position, transform.position);
+        float distance = nearestEnemy != null ? Vector3.Distance(nearestEnemy.transform.position, transform.position) : Mathf.Infinity;
         if (distance < rangeToSeeEnemy)
         {
             // At 2.25 units or closer the wolf stops and attacks instead of moving, which keeps it

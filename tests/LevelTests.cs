@@ -255,6 +255,18 @@ public class LevelTests : Play
         Assert.Equal(life - bite, bat.life);
     }
 
+    // Issue 16 (9): with every enemy gone the tamed wolf still follows the hero, and stops running beside it.
+    [Fact]
+    public void TamedWolfFollowsTheHeroWithNoEnemyLeft()
+    {
+        Stage1();
+        foreach (GameObject enemy in GameObject.FindGameObjectsWithTag("Enemy")) UnityEngine.Object.Destroy(enemy);
+        Find("PlayerViking").transform.position = new Vector3(0, 0, -20);
+        Run("frames 120");
+        Near(-20 + 6.4f, Find("TamedWolf").transform.position.z, 8.5f / 60);
+        Assert.False(Get<Animator>("TamedWolf").GetBool("runBool"));
+    }
+
     // Issue 16 (5, 6, 12, 13, 15): a bite below a monster's damage reduction still takes 1 life and shows 1.
     [Fact]
     public void BiteBelowTheDamageReductionStillTakesOneLife()
