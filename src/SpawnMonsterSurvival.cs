@@ -20,16 +20,16 @@ public class SpawnMonsterSurvival : MonoBehaviour {
         randomMob = Random.Range(0,5);
       }
 
-      if(GameInformation.PlayerLevel < 10)
+      if(GameInformation.PlayerLevel < 10 && !GameInformation.wolfSceneBool)
         randomMob = Random.Range(6,13);
 
-      if(GameInformation.PlayerLevel >= 10)
+      if(GameInformation.PlayerLevel >= 10 && !GameInformation.wolfSceneBool)
         randomMob = Random.Range(6,15);
 
-      if(GameInformation.PlayerLevel > 10 && GameInformation.PlayerLevel < 20)
+      if(GameInformation.PlayerLevel > 10 && GameInformation.PlayerLevel < 20 && !GameInformation.wolfSceneBool)
         randomMob = Random.Range(6,17);
 
-      if(GameInformation.PlayerLevel > 20)
+      if(GameInformation.PlayerLevel > 20 && !GameInformation.wolfSceneBool)
         randomMob = Random.Range(6,18);
 
       int c = Random.Range(-2,3);
