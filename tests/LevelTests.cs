@@ -7,7 +7,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 13-24 (the level scenes 9 and 13), the rules they rest on, and issues 4, 5, 9 and 10.
+// Jobs 13-24 (the level scenes 9 and 13), the rules they rest on, and issues 4, 5, 9, 10 and 16.
 public class LevelTests : Play
 {
     // A new hero in stage 1 (scene 9), the level's monsters started.
@@ -57,6 +57,19 @@ public class LevelTests : Play
         Assert.Equal(Map().southTiles * 10, end.x + end.z);
         Assert.True(GameObject.FindGameObjectsWithTag("Enemy").Length >= 1 + 2 * spawners);
         Assert.True(Engine.Live().Count(g => g.name.StartsWith("Scenery")) > floor.Length);
+    }
+
+    // Issue 16 (4): stages 7, 14, 21 and 28 bring their own boss: the bunny's, the bee's, the bat's and the fairy's.
+    [Fact]
+    public void EverySeventhStageBringsItsOwnBoss()
+    {
+        NewHero();
+        for (int stage = 7; stage <= 28; stage += 7)
+        {
+            GameInformation.ActualLevel = stage;
+            Run("scene 9");
+            Assert.Equal(1, Count(Map().bossMob[stage / 7 - 1].name + "(Clone)"));
+        }
     }
 
     // Job 14: survival sends two spawners a wave, every 10 s, then every 9 s after eight waves, then a boss.
@@ -199,6 +212,28 @@ public class LevelTests : Play
         Assert.Equal(0, Engine.Live().Count(g => g.name.StartsWith("zauberBlizzardPiece")));
     }
 
+    // Issue 16 (10, 11): each blizzard tick drops one piece, whose damage takes the blizzard bonus with no ice bonus.
+    [Fact]
+    public void BlizzardTickDropsOnePieceWithTheBlizzardBonus()
+    {
+        Stage1(mage: true);
+        GameInformation.PlayerDamage = 100;
+        GameInformation.BlizzardDmg = 50;
+        GameInformation.BlizzardTime = 1;
+        Monster(15, 4, 4);
+        Run("frames 1", "send PlayerMage castBlizzard");
+        HashSet<GameObject> pieces = new HashSet<GameObject>();
+        string shown = null;
+        for (int frame = 0; frame < 100; frame++)
+        {
+            Run("frames 1");
+            pieces.UnionWith(Engine.Live().Where(g => g.name.StartsWith("zauberBlizzardPiece")));
+            shown = shown ?? Find("Canvas/DmgGuiParent(Clone)")?.GetComponent<Text>().text;
+        }
+        Assert.Equal(2, pieces.Count);
+        Assert.InRange(int.Parse(shown), (int)(135 - EnemyController.mob_1_DmgReduce), (int)(165 - EnemyController.mob_1_DmgReduce));
+    }
+
     // Job 19 and issue 9: the tamed wolf follows the hero to 6.4 away, runs to the nearest forest monster and bites it.
     [Fact]
     public void TamedWolfFollowsTheHeroAndBitesTheNearestMonster()
@@ -218,6 +253,37 @@ public class LevelTests : Play
         int bite = (int)(EnemyController.tamedWolfDmg - EnemyController.mob_1_DmgReduce);
         Assert.Equal(bite.ToString(), Get<Text>("Canvas/DmgGuiParent(Clone)").text);
         Assert.Equal(life - bite, bat.life);
+    }
+
+    // Issue 16 (9): with every enemy gone the tamed wolf still follows the hero, and stops running beside it.
+    [Fact]
+    public void TamedWolfFollowsTheHeroWithNoEnemyLeft()
+    {
+        Stage1();
+        foreach (GameObject enemy in GameObject.FindGameObjectsWithTag("Enemy")) UnityEngine.Object.Destroy(enemy);
+        Find("PlayerViking").transform.position = new Vector3(0, 0, -20);
+        Run("frames 120");
+        Near(-20 + 6.4f, Find("TamedWolf").transform.position.z, 8.5f / 60);
+        Assert.False(Get<Animator>("TamedWolf").GetBool("runBool"));
+    }
+
+    // Issue 16 (5, 6, 12, 13, 15): a bite below a monster's damage reduction still takes 1 life and shows 1.
+    [Fact]
+    public void BiteBelowTheDamageReductionStillTakesOneLife()
+    {
+        NewHero();
+        EnemyController.tamedWolfDmg = 1;
+        Run("send Page1 startLevel1", "frames 2");
+        foreach (Component health in new Component[] { Monster(1, 200, 0).GetComponent<Mob2>(), Monster(2, 300, 0).GetComponent<Mob3>(),
+            Monster(3, 400, 0).GetComponent<Mob4>(), Monster(4, 500, 0).GetComponent<Mob5>(), Boss(5, 600, 0).GetComponent<MobBoss>() })
+        {
+            Find("TamedWolf").transform.position = health.transform.position + new Vector3(1, 0, 0);
+            Run("frames 1");
+            float life = (float)health.GetType().GetField("life").GetValue(health);
+            Run("send TamedWolf WolfBite");
+            Assert.Equal(life - 1, (float)health.GetType().GetField("life").GetValue(health));
+            Assert.Equal("1", Engine.Live().Last(g => g.name == "DmgGuiParent(Clone)").GetComponent<Text>().text);
+        }
     }
 
     // Job 20: only the hero opens a chest; it opens once, dropping five coins and its loot rolls.
