@@ -23,7 +23,7 @@ public class MapGeneratorSurvival : MonoBehaviour {
   private GameObject[] gos;
   private int gosPos;
 
-  private int timerChange, countR, posi;
+  private int timerChange, waveCount, posi;
   private bool oneBoss;
   private int count;
   private int chestSpwnr;
@@ -34,7 +34,7 @@ public class MapGeneratorSurvival : MonoBehaviour {
     countToSpawn = 0;
 
     timerChange = 10;
-    countR = 0;
+    waveCount = 0;
     posi = 0;
     oneBoss = false;
 
@@ -77,16 +77,16 @@ public class MapGeneratorSurvival : MonoBehaviour {
       posi = Random.Range(gosPos - 5, gosPos);
       Instantiate(monster1, new Vector3(gos[posi].transform.position.x, 0.5f, gos[posi].transform.position.z), Quaternion.identity);
 
-      countR++;
+      waveCount++;
 
       //Einhalb Time - Boss 00
       if(timerChange == 4 && !oneBoss) {
-        int zz = Random.Range(0, bossMob.Length-1);
-        Instantiate(bossMob[zz], new Vector3(15, 0.5f, 5), Quaternion.identity);
+        int bossIndex = Random.Range(0, bossMob.Length-1);
+        Instantiate(bossMob[bossIndex], new Vector3(15, 0.5f, 5), Quaternion.identity);
 
         if(GameInformation.LootList != null) {
-          int c = GameInformation.LootList.Count - count;
-          GameInformation.LootList.RemoveRange(count, c);
+          int newLoot = GameInformation.LootList.Count - count;
+          GameInformation.LootList.RemoveRange(count, newLoot);
         }
 
         oneBoss = true;
@@ -94,24 +94,24 @@ public class MapGeneratorSurvival : MonoBehaviour {
 
       if(timerChange == 7 && !oneBoss) {
         if(SceneManager.GetActiveScene().name == "LevelHIGHSCORE") {
-          int zz = Random.Range(0, bossMob.Length-1);
-          Instantiate(bossMob[zz], new Vector3(15, 0.5f, 5), Quaternion.identity);
+          int bossIndex = Random.Range(0, bossMob.Length-1);
+          Instantiate(bossMob[bossIndex], new Vector3(15, 0.5f, 5), Quaternion.identity);
 
           if(GameInformation.LootList != null) {
-            int c = GameInformation.LootList.Count - count;
-            GameInformation.LootList.RemoveRange(count, c);
+            int newLoot = GameInformation.LootList.Count - count;
+            GameInformation.LootList.RemoveRange(count, newLoot);
           }
 
           oneBoss = true;
         }
       }
 
-      if(countR > 7) {
+      if(waveCount > 7) {
         if(timerChange > 4) {
           timerChange--;
         }
 
-        countR = 0;
+        waveCount = 0;
       }
 
       timer = 0;
@@ -141,52 +141,52 @@ public class MapGeneratorSurvival : MonoBehaviour {
     //floorWall
     List<string> list = new List<string>();
 
-    int[,] arr = new int[10000, 2];
-    int[,] arr2 = new int[10000, 2];
+    int[,] floorPositions = new int[10000, 2];
+    int[,] pointPositions = new int[10000, 2];
     
-		int i, iii, iiii;
-		i = 0; iii = 0; iiii = 0;
+		int floorIndex, pointIndex, pointCount;
+		floorIndex = 0; pointIndex = 0; pointCount = 0;
 
-    GameObject[] gos = GameObject.FindGameObjectsWithTag("FloorGround");
-    foreach(GameObject objs in gos) {
-      arr[i,0] = (int) objs.transform.position.x;
-      arr[i,1] = (int) objs.transform.position.z;
+    GameObject[] floors = GameObject.FindGameObjectsWithTag("FloorGround");
+    foreach(GameObject floor in floors) {
+      floorPositions[floorIndex,0] = (int) floor.transform.position.x;
+      floorPositions[floorIndex,1] = (int) floor.transform.position.z;
 
-      list.Add(objs.transform.position.x.ToString() + "," + objs.transform.position.z.ToString());
+      list.Add(floor.transform.position.x.ToString() + "," + floor.transform.position.z.ToString());
 
-      i++;
+      floorIndex++;
 
-      foreach(Transform child in objs.transform) {
-        arr2[iii,0] = (int) child.position.x;
-        arr2[iii,1] = (int) child.position.z;
+      foreach(Transform point in floor.transform) {
+        pointPositions[pointIndex,0] = (int) point.position.x;
+        pointPositions[pointIndex,1] = (int) point.position.z;
 
-        iii++; iiii++;
+        pointIndex++; pointCount++;
       }
     }
 
-    for(int k=0; k<iiii; k++) {
-      string sw = arr2[k,0] + "," + arr2[k,1];
+    for(int k=0; k<pointCount; k++) {
+      string key = pointPositions[k,0] + "," + pointPositions[k,1];
 
-      if(!list.Contains(sw)) {
-        GameObject floorou = (GameObject) Instantiate(floorWall, new Vector3(arr2[k,0] , 0, arr2[k,1]), Quaternion.identity);
+      if(!list.Contains(key)) {
+        Instantiate(floorWall, new Vector3(pointPositions[k,0] , 0, pointPositions[k,1]), Quaternion.identity);
 
         for(int j=0; j<2; j++) {
-          int rT = Random.Range(6,8);
+          int sceneryIndex = Random.Range(6,8);
           int posX = Random.Range(-7,7);
           int posZ = Random.Range(-7,7);
 
-          GameObject goTree = (GameObject) Instantiate(goArr[rT], new Vector3(arr2[k,0] + posX, 0, arr2[k,1] + posZ), Quaternion.identity);
+          Instantiate(goArr[sceneryIndex], new Vector3(pointPositions[k,0] + posX, 0, pointPositions[k,1] + posZ), Quaternion.identity);
         }
 
         for(int i1=0; i1<4; i1++) {
-          int rT = Random.Range(4,11);
+          int sceneryIndex = Random.Range(4,11);
 
           int posX = -4 + i1;
           int posZ = -4 + i1;
-          GameObject go1 = (GameObject) Instantiate(goArr[rT], new Vector3(arr2[k,0] + posX, 0, arr2[k,1] + posZ), Quaternion.identity);
+          Instantiate(goArr[sceneryIndex], new Vector3(pointPositions[k,0] + posX, 0, pointPositions[k,1] + posZ), Quaternion.identity);
         }
 
-        list.Add(sw);
+        list.Add(key);
       }
     }
   }
@@ -199,14 +199,14 @@ public class MapGeneratorSurvival : MonoBehaviour {
 			string s = sx + "," + sy;
 
 			if(!checkFloorList.Contains(s)) {
-        GameObject floor2 = (GameObject) Instantiate(floorGround, new Vector3(posxx,0,posyy), Quaternion.identity);
+        Instantiate(floorGround, new Vector3(posxx,0,posyy), Quaternion.identity);
 	    }
 
       checkFloorList.Add(sx + "," + sy);
 
-      int rr = Random.Range(1,3);
+      int direction = Random.Range(1,3);
 
-      if(rr == 1) {
+      if(direction == 1) {
         posxx -= 10;
       } else {
         posyy -= 10;
@@ -223,13 +223,13 @@ public class MapGeneratorSurvival : MonoBehaviour {
 
       //Nach Oben
       if(!checkFloorList.Contains(s)) {
-        GameObject floor = (GameObject) Instantiate(floorGround, new Vector3(posxx2,0,posyy2), Quaternion.identity);
+        Instantiate(floorGround, new Vector3(posxx2,0,posyy2), Quaternion.identity);
 
         //Mob spawnen
         countToSpawn += 1;
 
         if(countToSpawn > 2) {
-          GameObject floor2 = (GameObject) Instantiate(monster1, new Vector3(posxx2,0.5f, posyy2), Quaternion.identity);
+          Instantiate(monster1, new Vector3(posxx2,0.5f, posyy2), Quaternion.identity);
           countToSpawn = 0;
         }
 
@@ -240,12 +240,12 @@ public class MapGeneratorSurvival : MonoBehaviour {
           int r = 5;
 
           for(int it = 0; it < r; it++) {
-            int randomRandom0 = Random.Range(0,2);
+            int treeIndex = Random.Range(0,2);
 
             int randomX = Random.Range(-5,5);
             int randomZ = Random.Range(-5,5);
 
-            GameObject tree = (GameObject) Instantiate(goArr[randomRandom0], new Vector3(posxx2 + randomX, 0, posyy2 + randomZ), Quaternion.identity);
+            Instantiate(goArr[treeIndex], new Vector3(posxx2 + randomX, 0, posyy2 + randomZ), Quaternion.identity);
           }
         }
 
@@ -253,12 +253,12 @@ public class MapGeneratorSurvival : MonoBehaviour {
           int r = 5;
 
           for(int it=0; it < r; it++) {
-            int randomRandom0 = Random.Range(0,2);
+            int treeIndex = Random.Range(0,2);
 
             int randomX = Random.Range(-5,5);
             int randomZ = Random.Range(-5,5);
 
-            GameObject tree = (GameObject) Instantiate(goArr[randomRandom0], new Vector3(posxx2 + randomX, 0, posyy2 + randomZ), Quaternion.identity);
+            Instantiate(goArr[treeIndex], new Vector3(posxx2 + randomX, 0, posyy2 + randomZ), Quaternion.identity);
           }
         }
 
@@ -266,9 +266,9 @@ public class MapGeneratorSurvival : MonoBehaviour {
 
       checkFloorList.Add(sx + "," + sy);
 
-      int rr = Random.Range(1,3);
+      int direction = Random.Range(1,3);
 
-      if(rr == 1) {
+      if(direction == 1) {
         posxx2 += 10;
       } else {
         posyy2 += 10;
@@ -277,97 +277,97 @@ public class MapGeneratorSurvival : MonoBehaviour {
 	}
 
 	private void spawnBoss() {
-    int lastArray = (checkFloorList.Count - 1);
-    string col = checkFloorList[lastArray];
+    int index = (checkFloorList.Count - 1);
+    string key = checkFloorList[index];
 
-    List<string> items = col.Split(',').ToList();
+    List<string> items = key.Split(',').ToList();
 
-    int one1 = int.Parse(items[0]);
-    int one2 = int.Parse(items[1]);
+    int x = int.Parse(items[0]);
+    int z = int.Parse(items[1]);
 
-    int rOld = 0;
-    int rC = Random.Range(5,8);
+    int tierRoll = 0;
+    int bossIndex = Random.Range(5,8);
 
     if(GameInformation.ActualLevel > 4)
-      rC = Random.Range(5,9);
+      bossIndex = Random.Range(5,9);
     if(GameInformation.ActualLevel > 6)
-      rC = 0;
+      bossIndex = 0;
 
     if(GameInformation.ActualLevel > 7)
-      rOld = Random.Range(0,6);
+      tierRoll = Random.Range(0,6);
 
-    if(rOld > 4) {
-      rC = 0;
+    if(tierRoll > 4) {
+      bossIndex = 0;
     } else if(GameInformation.ActualLevel > 7) {
-      rC = Random.Range(5,9);
+      bossIndex = Random.Range(5,9);
     }
 
     if(GameInformation.ActualLevel == 14) {
-      rC = 1;
+      bossIndex = 1;
     }
 
     if(GameInformation.ActualLevel > 14)
-      rOld = Random.Range(0,6);
+      tierRoll = Random.Range(0,6);
 
-    if(GameInformation.ActualLevel > 14 && rOld > 3) {
-      rC = Random.Range(0,2);
+    if(GameInformation.ActualLevel > 14 && tierRoll > 3) {
+      bossIndex = Random.Range(0,2);
     } else if(GameInformation.ActualLevel > 14) {
-      rC = Random.Range(5,9);
+      bossIndex = Random.Range(5,9);
     }
 
 
     if(GameInformation.ActualLevel == 21) {
-      rC = 2;
+      bossIndex = 2;
     }
 
     if(GameInformation.ActualLevel > 21)
-      rOld = Random.Range(0,6);
+      tierRoll = Random.Range(0,6);
 
-    if(GameInformation.ActualLevel > 21 && rOld > 2) {
-      rC = Random.Range(0,3);
+    if(GameInformation.ActualLevel > 21 && tierRoll > 2) {
+      bossIndex = Random.Range(0,3);
     } else if(GameInformation.ActualLevel > 21) {
-      rC = Random.Range(5,9);
+      bossIndex = Random.Range(5,9);
     }
 
     if(GameInformation.ActualLevel == 28) {
-      rC = 3;
+      bossIndex = 3;
     }
 
     if(GameInformation.ActualLevel > 28)
-      rOld = Random.Range(0,6);
+      tierRoll = Random.Range(0,6);
 
-    if(GameInformation.ActualLevel > 28 && rOld > 1) {
-      rC = Random.Range(0,4);
+    if(GameInformation.ActualLevel > 28 && tierRoll > 1) {
+      bossIndex = Random.Range(0,4);
     } else if(GameInformation.ActualLevel > 28) {
-      rC = Random.Range(5,9);
+      bossIndex = Random.Range(5,9);
     }
 
     if(GameInformation.ActualLevel == 35) {
-      rC = 4;
+      bossIndex = 4;
     }
 
     if(GameInformation.ActualLevel > 35) {
-      rC = Random.Range(0,5);
+      bossIndex = Random.Range(0,5);
     }
 
     if(GameInformation.wolfSceneBool)
-      rC = 9;
+      bossIndex = 9;
 
-    Instantiate(bossMob[rC], new Vector3(one1, 0.5f, one2), Quaternion.identity);
+    Instantiate(bossMob[bossIndex], new Vector3(x, 0.5f, z), Quaternion.identity);
 	}
 
 	private void spawnChest() {
-    int lastArray = (checkFloorList.Count - 1);
-    int generatedArray = (checkFloorList.Count - 15); //Chest weiter vorne, also bei ausgang, länger suchen.
-    int rr = Random.Range(generatedArray, lastArray);
+    int max = (checkFloorList.Count - 1);
+    int min = (checkFloorList.Count - 15); //Chest weiter vorne, also bei ausgang, länger suchen.
+    int index = Random.Range(min, max);
 
-    string col = checkFloorList[rr];
-    List<string> items = col.Split(',').ToList();
-    int one1 = int.Parse(items[0]);
-    int one2 = int.Parse(items[1]);
+    string key = checkFloorList[index];
+    List<string> items = key.Split(',').ToList();
+    int x = int.Parse(items[0]);
+    int z = int.Parse(items[1]);
 
-    float randomRotationX = Random.Range(-110,-230);
+    float randomRotationY = Random.Range(-110,-230);
     int r = Random.Range(0,5);
-    Instantiate(chest1, new Vector3(one1, 0.5f, one2), Quaternion.Euler(0,randomRotationX,0));
+    Instantiate(chest1, new Vector3(x, 0.5f, z), Quaternion.Euler(0,randomRotationY,0));
   }
 }
