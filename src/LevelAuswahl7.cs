@@ -9,18 +9,14 @@ public class LevelAuswahl7 : MonoBehaviour
 {
     public GameObject[] levels;
 
-    public LevelAuswahl7()
-    {
-    }
-
     private void Start()
     {
-        this.setColour();
+        setColour();
         // Unlocking levels[7] needs one more finished stage than the last colour check, so it
         // appears only after all seven stages here are done.
         if (GameInformation.LevelFinished >= 50)
         {
-            this.levels[7].SetActive(true);
+            levels[7].SetActive(true);
         }
     }
 
@@ -30,32 +26,32 @@ public class LevelAuswahl7 : MonoBehaviour
         // slots 0 to 2 are green.
         if (GameInformation.LevelFinished >= 43)
         {
-            // Color32 takes bytes, so 0x73 is an alpha of 115, about 45 percent opaque.
-            this.levels[0].GetComponent<Image>().color = new Color32(0, 255, 0x23, 0x73);
+            // Color32 takes bytes, so an alpha of 115 is about 45 percent opaque.
+            levels[0].GetComponent<Image>().color = new Color32(0, 255, 35, 115);
         }
         if (GameInformation.LevelFinished >= 44)
         {
-            this.levels[1].GetComponent<Image>().color = new Color32(0, 255, 0x23, 0x73);
+            levels[1].GetComponent<Image>().color = new Color32(0, 255, 35, 115);
         }
         if (GameInformation.LevelFinished >= 45)
         {
-            this.levels[2].GetComponent<Image>().color = new Color32(0, 255, 0x23, 0x73);
+            levels[2].GetComponent<Image>().color = new Color32(0, 255, 35, 115);
         }
         if (GameInformation.LevelFinished >= 46)
         {
-            this.levels[3].GetComponent<Image>().color = new Color32(0, 255, 0x23, 0x73);
+            levels[3].GetComponent<Image>().color = new Color32(0, 255, 35, 115);
         }
         if (GameInformation.LevelFinished >= 47)
         {
-            this.levels[4].GetComponent<Image>().color = new Color32(0, 255, 0x23, 0x73);
+            levels[4].GetComponent<Image>().color = new Color32(0, 255, 35, 115);
         }
         if (GameInformation.LevelFinished >= 48)
         {
-            this.levels[5].GetComponent<Image>().color = new Color32(0, 255, 0x23, 0x73);
+            levels[5].GetComponent<Image>().color = new Color32(0, 255, 35, 115);
         }
         if (GameInformation.LevelFinished >= 49)
         {
-            this.levels[6].GetComponent<Image>().color = new Color32(0, 255, 0x23, 0x73);
+            levels[6].GetComponent<Image>().color = new Color32(0, 255, 35, 115);
         }
     }
 

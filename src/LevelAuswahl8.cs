@@ -9,18 +9,14 @@ public class LevelAuswahl8 : MonoBehaviour
 {
     public GameObject[] levels;
 
-    public LevelAuswahl8()
-    {
-    }
-
     private void Start()
     {
-        this.setColour();
+        setColour();
         // This uses the same threshold as the first slot of the next page, so that page is
         // reachable only after stage 56 is finished.
         if (GameInformation.LevelFinished >= 57)
         {
-            this.levels[7].SetActive(true);
+            levels[7].SetActive(true);
         }
     }
 
@@ -29,31 +25,31 @@ public class LevelAuswahl8 : MonoBehaviour
         // Slot i is green when LevelFinished is at least 50 + i.
         if (GameInformation.LevelFinished >= 50)
         {
-            this.levels[0].GetComponent<Image>().color = new Color32(0, 255, 0x23, 0x73);
+            levels[0].GetComponent<Image>().color = new Color32(0, 255, 35, 115);
         }
         if (GameInformation.LevelFinished >= 51)
         {
-            this.levels[1].GetComponent<Image>().color = new Color32(0, 255, 0x23, 0x73);
+            levels[1].GetComponent<Image>().color = new Color32(0, 255, 35, 115);
         }
         if (GameInformation.LevelFinished >= 52)
         {
-            this.levels[2].GetComponent<Image>().color = new Color32(0, 255, 0x23, 0x73);
+            levels[2].GetComponent<Image>().color = new Color32(0, 255, 35, 115);
         }
         if (GameInformation.LevelFinished >= 53)
         {
-            this.levels[3].GetComponent<Image>().color = new Color32(0, 255, 0x23, 0x73);
+            levels[3].GetComponent<Image>().color = new Color32(0, 255, 35, 115);
         }
         if (GameInformation.LevelFinished >= 54)
         {
-            this.levels[4].GetComponent<Image>().color = new Color32(0, 255, 0x23, 0x73);
+            levels[4].GetComponent<Image>().color = new Color32(0, 255, 35, 115);
         }
         if (GameInformation.LevelFinished >= 55)
         {
-            this.levels[5].GetComponent<Image>().color = new Color32(0, 255, 0x23, 0x73);
+            levels[5].GetComponent<Image>().color = new Color32(0, 255, 35, 115);
         }
         if (GameInformation.LevelFinished >= 56)
         {
-            this.levels[6].GetComponent<Image>().color = new Color32(0, 255, 0x23, 0x73);
+            levels[6].GetComponent<Image>().color = new Color32(0, 255, 35, 115);
         }
     }
 

@@ -9,16 +9,12 @@ public class LevelAuswahl9 : MonoBehaviour
 {
     public GameObject[] levels;
 
-    public LevelAuswahl9()
-    {
-    }
-
     private void Start()
     {
-        this.setColour();
+        setColour();
         if (GameInformation.LevelFinished >= 64)
         {
-            this.levels[7].SetActive(true);
+            levels[7].SetActive(true);
         }
     }
 
@@ -27,31 +23,31 @@ public class LevelAuswahl9 : MonoBehaviour
         // Slot i is green when LevelFinished is at least 57 + i.
         if (GameInformation.LevelFinished >= 57)
         {
-            this.levels[0].GetComponent<Image>().color = new Color32(0, 255, 0x23, 0x73);
+            levels[0].GetComponent<Image>().color = new Color32(0, 255, 35, 115);
         }
         if (GameInformation.LevelFinished >= 58)
         {
-            this.levels[1].GetComponent<Image>().color = new Color32(0, 255, 0x23, 0x73);
+            levels[1].GetComponent<Image>().color = new Color32(0, 255, 35, 115);
         }
         if (GameInformation.LevelFinished >= 59)
         {
-            this.levels[2].GetComponent<Image>().color = new Color32(0, 255, 0x23, 0x73);
+            levels[2].GetComponent<Image>().color = new Color32(0, 255, 35, 115);
         }
         if (GameInformation.LevelFinished >= 60)
         {
-            this.levels[3].GetComponent<Image>().color = new Color32(0, 255, 0x23, 0x73);
+            levels[3].GetComponent<Image>().color = new Color32(0, 255, 35, 115);
         }
         if (GameInformation.LevelFinished >= 61)
         {
-            this.levels[4].GetComponent<Image>().color = new Color32(0, 255, 0x23, 0x73);
+            levels[4].GetComponent<Image>().color = new Color32(0, 255, 35, 115);
         }
         if (GameInformation.LevelFinished >= 62)
         {
-            this.levels[5].GetComponent<Image>().color = new Color32(0, 255, 0x23, 0x73);
+            levels[5].GetComponent<Image>().color = new Color32(0, 255, 35, 115);
         }
         if (GameInformation.LevelFinished >= 63)
         {
-            this.levels[6].GetComponent<Image>().color = new Color32(0, 255, 0x23, 0x73);
+            levels[6].GetComponent<Image>().color = new Color32(0, 255, 35, 115);
         }
     }
 
