@@ -353,11 +353,11 @@ public class EnemyMeleeHealth : MonoBehaviour
         }
         // The floating text shows the whole part only. Values above 1000 are shown in thousands by
         // integer division, so 2500 shows as "2K" and 1000 itself shows as "1000".
-        int test = (int)dmg;
-        string myDmg = test.ToString();
+        int valueint = (int)dmg;
+        string myDmg = valueint.ToString();
         if (dmg > 1000)
         {
-            myDmg = (test / 1000)+"K";
+            myDmg = (valueint / 1000)+"K";
         }
         DmgGuiController.CreateFloatingText(myDmg, transform);
         // Any fraction of the damage is dropped before it is taken from life.
@@ -434,10 +434,10 @@ public class EnemyMeleeHealth : MonoBehaviour
         if (decide == 2)
         {
             // Gives 1 to 10: values 1 to 7 (70%) make equipment and 8 to 10 (30%) make a weapon.
-            int num = UnityEngine.Random.Range(1, 11);
-            if (num < 8)
+            int randomEquipment = UnityEngine.Random.Range(1, 11);
+            if (randomEquipment < 8)
             {
-                CreateNewEquipment createe = new CreateNewEquipment();
+                CreateNewEquipment newEquipment = new CreateNewEquipment();
                 item = new BaseStatItem();
 
                 if (GameInformation.LootList != null)
@@ -450,7 +450,7 @@ public class EnemyMeleeHealth : MonoBehaviour
                 {
                     lootLst = new List<BaseStatItem>();
                 }
-                item = createe.CreateEquipment();
+                item = newEquipment.CreateEquipment();
 
                 lootLst.Add(item);
                 GameInformation.LootList = lootLst;
@@ -459,9 +459,9 @@ public class EnemyMeleeHealth : MonoBehaviour
             }
 
 
-            if (num >= 8)
+            if (randomEquipment >= 8)
             {
-                CreateNewWeapon createw = new CreateNewWeapon();
+                CreateNewWeapon newWeapon = new CreateNewWeapon();
                 item = new BaseStatItem();
 
                 if (GameInformation.LootList != null)
@@ -472,7 +472,7 @@ public class EnemyMeleeHealth : MonoBehaviour
                 {
                     lootLst = new List<BaseStatItem>();
                 }
-                item = createw.CreateWeapon();
+                item = newWeapon.CreateWeapon();
 
                 lootLst.Add(item);
                 GameInformation.LootList = lootLst;
@@ -492,9 +492,9 @@ public class EnemyMeleeHealth : MonoBehaviour
     private void dropGold()
     {
         // Loads the prefab by name from a Resources folder on every call.
-        GameObject item1 = Resources.Load("GoldCoin") as GameObject;
+        GameObject goldCoin = Resources.Load("GoldCoin") as GameObject;
         // The coin is spawned one unit above the enemy.
-        Instantiate(item1, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), Quaternion.identity);
+        Instantiate(goldCoin, new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), Quaternion.identity);
     }
 
 

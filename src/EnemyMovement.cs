@@ -247,7 +247,7 @@ public class EnemyMovement : MonoBehaviour
         if (distance < rangeToFind)   //if player inside the radius of 20
         {
             // Scaled by frame time so the speed stays in units per second.
-            float fingerSpace = speed * Time.deltaTime;//distance moved this frame
+            float realMoveSpeed = speed * Time.deltaTime;//distance moved this frame
 
             transform.LookAt(playerTrans);    //looking at the target 
 
@@ -258,7 +258,7 @@ public class EnemyMovement : MonoBehaviour
                     anim.SetBool(runBool, true);
                 }
                 // MoveTowards never overshoots the player's position.
-                transform.position = Vector3.MoveTowards(transform.position, playerTrans.position, fingerSpace);
+                transform.position = Vector3.MoveTowards(transform.position, playerTrans.position, realMoveSpeed);
 
             }
             else

@@ -134,7 +134,7 @@ public class EnemyRangedMovement : MonoBehaviour
         float distance = Vector3.Distance(playerTrans.position, transform.position);
         if (distance < rangeToFind)   //if player inside the radius of 20
         {
-            float fingerSpace = speed * Time.deltaTime;//distance moved this frame
+            float realMoveSpeed = speed * Time.deltaTime;//distance moved this frame
 
             transform.LookAt(playerTrans);    //looking at the target 
 
@@ -144,7 +144,7 @@ public class EnemyRangedMovement : MonoBehaviour
                 {
                     anim.SetBool(runBool, true);
                 }
-                transform.position = Vector3.MoveTowards(transform.position, playerTrans.position, fingerSpace);
+                transform.position = Vector3.MoveTowards(transform.position, playerTrans.position, realMoveSpeed);
 
             }
             else

@@ -44,7 +44,7 @@ public class EnemyZauberkugel : MonoBehaviour {
 	
 	void Update ()
     {
-        move2();
+        move();
 	}
 
     /// <summary>
@@ -66,7 +66,7 @@ public class EnemyZauberkugel : MonoBehaviour {
     /// <summary>
     /// Moves the projectile and handles collision and destruction
     /// </summary>
-    public void move2()
+    public void move()
     {
         transform.position += transform.forward * speed * Time.deltaTime;
         float distance = Vector3.Distance(playerTrans.position, transform.position);
@@ -79,7 +79,7 @@ public class EnemyZauberkugel : MonoBehaviour {
         }
 
         // Removes projectiles that missed, once they are more than 20 units from the player.
-        if(distance > 20)
+        if(distance > rangeToFind)
         {
             Destroy(gameObject);
         }

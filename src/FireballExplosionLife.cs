@@ -5,22 +5,22 @@ using UnityEngine;
 /// </summary>
 public class FireballExplosionLife : MonoBehaviour {
 
-	float xX;
-	float yY;
-	float zZ;
+	float scaleX;
+	float scaleY;
+	float scaleZ;
 
 	Transform particle;
 
-	bool bol;
+	bool shrinking;
 
 	// Use this for initialization
 	void Start () {
-		xX = 1.5f;
-		yY = 1.5f;
-		zZ = 1.5f;
+		scaleX = 1.5f;
+		scaleY = 1.5f;
+		scaleZ = 1.5f;
 		particle = gameObject.GetComponent<Transform> ();
 
-		bol = false;
+		shrinking = false;
 	}
 	
 	// Update is called once per frame
@@ -32,24 +32,24 @@ public class FireballExplosionLife : MonoBehaviour {
 
 	void grow(){
 
-		if (!bol) {
+		if (!shrinking) {
 			// Growing 0.15 per frame from 1.5 passes 3.5 after about 14 frames; the flag flips on
 			// the next frame.
-			if (xX > 3.50f) {
-				bol = true;
+			if (scaleX > 3.50f) {
+				shrinking = true;
 			} else {
-				xX += 0.150f;
-				yY += 0.150f;
-				zZ += 0.150f;
-				particle.localScale = new Vector3 (xX, yY, zZ);
+				scaleX += 0.150f;
+				scaleY += 0.150f;
+				scaleZ += 0.150f;
+				particle.localScale = new Vector3 (scaleX, scaleY, scaleZ);
 			}
 		} else {
-			xX -= 0.150f;
-			yY -= 0.150f;
-			zZ -= 0.150f;
-			particle.localScale = new Vector3 (xX, yY, zZ);
+			scaleX -= 0.150f;
+			scaleY -= 0.150f;
+			scaleZ -= 0.150f;
+			particle.localScale = new Vector3 (scaleX, scaleY, scaleZ);
 			// Shrinking stops once the scale drops below its 1.5 starting size.
-			if (xX < 1.50f) {
+			if (scaleX < 1.50f) {
 				Destroy (gameObject);
 			}
 		}

@@ -30,12 +30,11 @@ public class MageBlizzard : MonoBehaviour
             // Zeit für blizzard
             blizzardPiece = Resources.Load("zauberBlizzardPiece", typeof(GameObject)) as GameObject;
             int randomX = Random.Range(1,7);
-            int randomZ = Random.Range(1,7);
             int randomY = Random.Range(1,7);
+            int randomZ = Random.Range(1,7);
             // Each piece lands 1 to 6 units off the caster on every axis, because Random.Range
-            // with ints excludes the upper bound. The random Z offset goes on y and the random Y
-            // offset goes on z.
-            Instantiate(blizzardPiece, new Vector3 (transform.position.x + randomX,transform.position.y + randomZ,transform.position.z + randomY), Quaternion.identity);
+            // with ints excludes the upper bound.
+            Instantiate(blizzardPiece, new Vector3 (transform.position.x + randomX,transform.position.y + randomY,transform.position.z + randomZ), Quaternion.identity);
             timeToSpawn 	 = 0;
         }
         // Once the time has run out, the blizzard object removes itself. Pieces that were already

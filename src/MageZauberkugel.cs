@@ -9,7 +9,7 @@ public class MageZauberkugel : MonoBehaviour
 {
     private GameObject enemy;
     private Vector3 thisPosition;
-    private Vector3 playerPosi;
+    private Vector3 enemyPosi;
     private GameObject nearestEnemy;
 
     private float rangeToFind   = 20f;
@@ -52,12 +52,10 @@ public class MageZauberkugel : MonoBehaviour
         // Fireball
         if (gameObject.name == "Fireball_Parent(Clone)") {
             speed   = 11.5f;
-            float fireballDmg       = 1f;
             // Both fire bonuses stack by multiplying. Example: 120 × 1.5 × 1.2 = 216 when
             // FireballDmg is 50 and FireDmgPercentage is 20.
-            fireballDmg = dmg * (1 + GameInformation.FireballDmg / 100f) * 
+            dmg = dmg * (1 + GameInformation.FireballDmg / 100f) * 
                 (1 + GameInformation.FireDmgPercentage / 100f);
-            dmg = fireballDmg;
         }
 
         thisPosition   = gameObject.transform.position;
@@ -72,8 +70,8 @@ public class MageZauberkugel : MonoBehaviour
         // must exist or this call throws.
         if (enemy != null && differenz <= 10.5f)           
             {
-                playerPosi = new Vector3 (enemy.transform.position.x, enemy.transform.position.y + 1f, enemy.transform.position.z);
-                transform.LookAt(playerPosi);               
+                enemyPosi = new Vector3 (enemy.transform.position.x, enemy.transform.position.y + 1f, enemy.transform.position.z);
+                transform.LookAt(enemyPosi);               
             } else {
                 transform.LookAt(lookatObj.transform.position);
             }
@@ -83,7 +81,7 @@ public class MageZauberkugel : MonoBehaviour
     {
         if (gameObject && gameObject.name == "ZauberkugelMage1(Clone)")
         {
-            move2();
+            moveBolt();
         }
         if (gameObject && gameObject.name == "Fireball_Parent(Clone)") {
             moveFireball();
@@ -150,23 +148,23 @@ public class MageZauberkugel : MonoBehaviour
         }
     }
 
-    public void move2 ()
+    public void moveBolt ()
     {
         transform.position += transform.forward * speed * Time.deltaTime;
         enemy             = FindClosestTarget();
-        float distance2   = enemy != null ? Vector3.Distance(enemy.transform.position, transform.position) : Mathf.Infinity;
-        float distance3   = Vector3.Distance(thisPosition, transform.position);
+        float enemyDistance = enemy != null ? Vector3.Distance(enemy.transform.position, transform.position) : Mathf.Infinity;
+        float distanceFlown = Vector3.Distance(thisPosition, transform.position);
 
         // The bolt is destroyed on hit in the same frame. It is also destroyed after flying 15
         // units from where it spawned.
-        if (distance2 < 1.5f)
+        if (enemyDistance < 1.5f)
         {
             // Schaftschaden austeilen
             damageEnemy();
             Destroy(gameObject);
         }
 
-        if (distance3 > 15f)
+        if (distanceFlown > 15f)
         {
             // Kugel ist zu weit vom Spieler entfernt
             // muss zerstört werden
@@ -189,7 +187,7 @@ public class MageZauberkugel : MonoBehaviour
             if (distEnemy < 3.5f)
             {
                 dmg = Random.Range(dmg * 0.90f,dmg * 1.1f);
-                GameObject effect = (GameObject)Instantiate(Resources.Load("FireballExplosion_PT"), new Vector3(go.transform.position.x,go.transform.position.y + 1,go.transform.position.z), Quaternion.identity);
+                Instantiate(Resources.Load("FireballExplosion_PT"), new Vector3(go.transform.position.x,go.transform.position.y + 1,go.transform.position.z), Quaternion.identity);
 
                 if (go.GetComponent<EnemyMeleeHealth>())
                     go.GetComponent<EnemyMeleeHealth>().getDmg(dmg/2);
@@ -203,12 +201,12 @@ public class MageZauberkugel : MonoBehaviour
     {
         transform.position += transform.forward * speed * Time.deltaTime;
         enemy             = FindClosestTarget();
-        float distance2   = enemy != null ? Vector3.Distance(enemy.transform.position, transform.position) : Mathf.Infinity;
-        float distance3   = Vector3.Distance(thisPosition, transform.position);
+        float enemyDistance = enemy != null ? Vector3.Distance(enemy.transform.position, transform.position) : Mathf.Infinity;
+        float distanceFlown = Vector3.Distance(thisPosition, transform.position);
 
         // The dead flag lets the explosion fire only once during the 0.175 seconds before the
         // delayed Destroy takes effect.
-        if (distance2 < 2.25f && !dead)
+        if (enemyDistance < 2.25f && !dead)
         {
             // Schaftschaden austeilen
             damageEnemy();
@@ -217,7 +215,7 @@ public class MageZauberkugel : MonoBehaviour
             dead = true;
         }
 
-        if (distance3 > 15f)
+        if (distanceFlown > 15f)
         {
             // Kugel ist zu weit vom Spieler entfernt
             // muss zerstört werden

@@ -147,14 +147,11 @@ public class MoveItem : MonoBehaviour {
         }
         else { lagerList = new List<BaseStatItem>(); }
 
-        int testAwait = 0;
-
         //alle ausgerüstete item prefabs
         GameObject[] tempItemEquippt = GameObject.FindGameObjectsWithTag("ItemEquipped");
 
         foreach (GameObject itemEquipp in tempItemEquippt)
         {
-            testAwait++;
             if (itemEquipp.GetComponent<Toggle>().isOn)
             {
 

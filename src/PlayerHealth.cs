@@ -15,7 +15,7 @@ public class PlayerHealth : MonoBehaviour {
     public GameObject deathScreen;
     private Image deathScreenImage;
     private float verdunkelScreen;
-    private float halfHp;
+    private float potionHeal;
 
     private float actualLife;
     private float maxLife;
@@ -46,7 +46,7 @@ public class PlayerHealth : MonoBehaviour {
         actualLife = maxLife;
         // The potion heal amount is fixed from max life at start, e.g. 224 / 2.5 = 89.6, so later
         // changes to max life do not change it.
-        halfHp = actualLife/2.5f;
+        potionHeal = actualLife/2.5f;
     }
 	
 	// Update is called once per frame
@@ -136,7 +136,7 @@ public class PlayerHealth : MonoBehaviour {
         // A potion works only while alive and after the cooldown overlay has fully drained to 0.
         if (actualLife > 1 && healthCD.fillAmount == 0) {
             if (actualLife < maxLife) {
-                actualLife += halfHp;
+                actualLife += potionHeal;
             }
             if (actualLife > maxLife) {
                 actualLife = maxLife;
@@ -152,8 +152,8 @@ public class PlayerHealth : MonoBehaviour {
     private bool erhoeheExpBalken() {
         // Integer division happens before the float conversion, e.g. RequiredXP 250 gives 2, not
         // 2.5; below 100 the step is 0.
-        float hundertProzent = requiredXp/100;
-        if (GameInformation.CurrentXP > (int)hundertProzent) {
+        float einProzent = requiredXp/100;
+        if (GameInformation.CurrentXP > (int)einProzent) {
             return true;
         }else {
             return false;
@@ -179,11 +179,10 @@ public class PlayerHealth : MonoBehaviour {
 
     private void levelUpCharacter() {
         GameInformation.PlayerLevel++;
-        float intXpTotal = 0; 
         // The next requirement is the current one times 4/3, e.g. 300 becomes (300 + 300) / 1.5 =
         // 400.
-        intXpTotal = (requiredXp + requiredXp) / 1.5f;
-        GameInformation.RequiredXP = (int)intXpTotal;
+        float xpTotal = (requiredXp + requiredXp) / 1.5f;
+        GameInformation.RequiredXP = (int)xpTotal;
         requiredXp = GameInformation.RequiredXP;
         if (GameInformation.CharacterClassName == "Warrior") {
             GameInformation.Life += 50;

@@ -10,9 +10,9 @@ public class SpawnMonsterSurvival : MonoBehaviour {
 
   // Use this for initialization
   void Start () {
-    int r = Random.Range(2, 6);
+    int monsterCount = Random.Range(2, 6);
 
-    for(int i = 0; i < r; i++) {
+    for(int i = 0; i < monsterCount; i++) {
       if(GameInformation.wolfSceneBool) {
         randomMob = Random.Range(5,9);
       } else {
@@ -32,10 +32,10 @@ public class SpawnMonsterSurvival : MonoBehaviour {
       if(GameInformation.PlayerLevel > 20 && !GameInformation.wolfSceneBool)
         randomMob = Random.Range(6,18);
 
-      int c = Random.Range(-2,3);
-      int c2 = Random.Range(-2,3);
+      int offsetX = Random.Range(-2,3);
+      int offsetZ = Random.Range(-2,3);
 
-      GameObject mosnterClone = (GameObject) Instantiate(monsterPrefabs[randomMob], new Vector3(this.transform.position.x+c, 0.5f, this.transform.position.z+c2), Quaternion.identity);
+      Instantiate(monsterPrefabs[randomMob], new Vector3(transform.position.x+offsetX, 0.5f, transform.position.z+offsetZ), Quaternion.identity);
     }
 	}
 }

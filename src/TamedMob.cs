@@ -167,14 +167,14 @@ public class TamedMob : MonoBehaviour
         {
             // With no enemy within 10 units it falls back to following the player, but only inside
             // 50 units.
-            float distance2 = Vector3.Distance(playerTrans.position, transform.position);
-            if (distance2 < rangeToFind)
+            float playerDistance = Vector3.Distance(playerTrans.position, transform.position);
+            if (playerDistance < rangeToFind)
             {
                 float realMoveSpeed = speed * Time.deltaTime; // we basically use the Animator bool "runBool" to conlude, if the Mob is currerently running towards its target
                 transform.LookAt(playerTrans); //and the .LookAt(transform) method is basically self-explanatory
                 // Stops 6.4 units from the player so the companion does not crowd the player's
                 // position.
-                if (distance2 > range)
+                if (playerDistance > range)
                 {
                     if (!anim.GetBool("runBool"))
                     {

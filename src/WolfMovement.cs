@@ -89,7 +89,7 @@ public class WolfMovement : MonoBehaviour
         int realDmg = damage - GameInformation.DamageReduce;
         if (realDmg > 0)
         {
-            player.GetComponent<PlayerHealth>().getDmg((int)realDmg); //here, the player takes the damage left after the damage reduction
+            player.GetComponent<PlayerHealth>().getDmg(realDmg); //here, the player takes the damage left after the damage reduction
         }
         else
         {
