@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 // The level scenes 9 and 12, and the survival level 13 (survival: true), built from the game's
-// scripts and blank placeholders as host.md lists them. Prefabs come first, then the scene objects
+// scripts and blank placeholders. Prefabs come first, then the scene objects
 // in the order their Awake and Start look for one another.
 static class Levels
 {
@@ -123,7 +123,7 @@ static class Levels
         }
 
         GameObject wolf = Make.Obj("TamedWolf", null, typeof(Animator), typeof(TamedMob));
-        // The Collider is not in host.md: a contact with the gold target needs one (RotateGold reads other.tag).
+        // The gold target has a Collider: a coin's contact with it needs one (RotateGold reads other.tag).
         Make.Tagged(Make.Obj("GoldTarget", null, typeof(Collider)), "goldZiel");
         ShowGoldCrystal counters = Make.Tagged(Make.Obj("EventSystem", null, typeof(ShowGoldCrystal)), "EventSystem").GetComponent<ShowGoldCrystal>();
         counters.goldText = gold;

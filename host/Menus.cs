@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 
-// The menu scenes 0-3, built from the game's scripts and blank placeholders (see host.md).
+// The menu scenes 0-3, built from the game's scripts and blank placeholders.
 static class Menus
 {
     // A UI Text under the parent, given back as its Text.

@@ -7,7 +7,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 13-24 (the level scenes 9 and 13), the rules they rest on, and issues 4, 5, 9, 10 and 16.
+// The level scenes 9 and 13 and the rules they rest on.
 public class LevelTests : Play
 {
     // A new hero in stage 1 (scene 9), the level's monsters started.
@@ -36,7 +36,7 @@ public class LevelTests : Play
     // An enemy's base value scaled by stage and mode, as the enemy scripts do.
     static int Scaled(float value) { return (int)((int)value * (1 + (GameInformation.ActualLevel * 0.2f)) * GameInformation.GameModus); }
 
-    // Job 13: walks of floor, a wall on every open edge, a spawner every 8th tile, three chests, the boss at a walk's end.
+    // Walks of floor, a wall on every open edge, a spawner every 8th tile, three chests, the boss at a walk's end.
     [Fact]
     public void StageOneLaysFloorWallsSpawnersChestsAndTheBoss()
     {
@@ -59,7 +59,7 @@ public class LevelTests : Play
         Assert.True(Engine.Live().Count(g => g.name.StartsWith("Scenery")) > floor.Length);
     }
 
-    // Issue 16 (4): stages 7, 14, 21 and 28 bring their own boss: the bunny's, the bee's, the bat's and the fairy's.
+    // Stages 7, 14, 21 and 28 bring their own boss: the bunny's, the bee's, the bat's and the fairy's.
     [Fact]
     public void EverySeventhStageBringsItsOwnBoss()
     {
@@ -72,7 +72,7 @@ public class LevelTests : Play
         }
     }
 
-    // Job 14: survival sends two spawners a wave, every 10 s, then every 9 s after eight waves, then a boss.
+    // Survival sends two spawners a wave, every 10 s, then every 9 s after eight waves, then a boss.
     [Fact]
     public void SurvivalSendsWavesThatComeFasterThenABoss()
     {
@@ -95,7 +95,7 @@ public class LevelTests : Play
         Assert.Equal(1, Engine.Live().Count(g => map.bossMob.Any(b => g.name == b.name + "(Clone)")));
     }
 
-    // Job 15: a monster and a wolf close in on the hero at their speeds; in a blizzard at half speed.
+    // A monster and a wolf close in on the hero at their speeds; in a blizzard at half speed.
     [Fact]
     public void MonstersAndWolvesCloseInAndABlizzardSlowsThem()
     {
@@ -110,7 +110,7 @@ public class LevelTests : Play
         Near(-10 + 4.3f + 2.15f, wolf.transform.position.x);
     }
 
-    // Job 15: a ranged monster stops 7.4 away and its shot flies to the hero and hurts it.
+    // A ranged monster stops 7.4 away and its shot flies to the hero and hurts it.
     [Fact]
     public void RangedMonsterStopsAtRangeAndItsShotHurtsTheHero()
     {
@@ -127,7 +127,7 @@ public class LevelTests : Play
         Assert.Equal(life - Scaled(EnemyController.mob_4_dmg), Life("PlayerMage"));
     }
 
-    // Job 16 and issue 5 (1): a bolt kills the green mushroom, which gives its XP (not its life), a coin,
+    // A bolt kills the green mushroom, which gives its XP (not its life), a coin,
     // loot, a damage number and a corpse that sinks away.
     [Fact]
     public void BoltKillsTheGreenMushroomForItsXpACoinLootAndASinkingCorpse()
@@ -151,7 +151,7 @@ public class LevelTests : Play
         Assert.Null(Find("Corpse(Clone)"));
     }
 
-    // Job 16: a fireball explodes on the wolf boss, which dies leaving a teleporter and tames the wolf.
+    // A fireball explodes on the wolf boss, which dies leaving a teleporter and tames the wolf.
     [Fact]
     public void FireballExplodesOnTheWolfBossWhoLeavesATeleporterAndTamesTheWolf()
     {
@@ -171,7 +171,7 @@ public class LevelTests : Play
         Assert.Equal(0, Count("Fireball_Parent(Clone)"));
     }
 
-    // Job 17: at death the screen darkens, the hero stops, the game is saved, then Restart shows.
+    // At death the screen darkens, the hero stops, the game is saved, then Restart shows.
     [Fact]
     public void DeathDarkensTheScreenSavesAndShowsRestart()
     {
@@ -192,7 +192,7 @@ public class LevelTests : Play
         Assert.Equal(1f, Get<Image>("Canvas/DeathScreen").color.a);
     }
 
-    // Job 18: the blizzard drops ice pieces that hurt the nearest enemy, and ends after BlizzardTime.
+    // The blizzard drops ice pieces that hurt the nearest enemy, and ends after BlizzardTime.
     [Fact]
     public void BlizzardDropsIceOnTheNearestEnemyUntilItsTimeRunsOut()
     {
@@ -212,7 +212,7 @@ public class LevelTests : Play
         Assert.Equal(0, Engine.Live().Count(g => g.name.StartsWith("zauberBlizzardPiece")));
     }
 
-    // Issue 16 (10, 11): each blizzard tick drops one piece, whose damage takes the blizzard bonus with no ice bonus.
+    // Each blizzard tick drops one piece, whose damage takes the blizzard bonus with no ice bonus.
     [Fact]
     public void BlizzardTickDropsOnePieceWithTheBlizzardBonus()
     {
@@ -234,7 +234,7 @@ public class LevelTests : Play
         Assert.InRange(int.Parse(shown), (int)(135 - EnemyController.mob_1_DmgReduce), (int)(165 - EnemyController.mob_1_DmgReduce));
     }
 
-    // Job 19 and issue 9: the tamed wolf follows the hero to 6.4 away, runs to the nearest forest monster and bites it.
+    // The tamed wolf follows the hero to 6.4 away, runs to the nearest forest monster and bites it.
     [Fact]
     public void TamedWolfFollowsTheHeroAndBitesTheNearestMonster()
     {
@@ -255,7 +255,7 @@ public class LevelTests : Play
         Assert.Equal(life - bite, bat.life);
     }
 
-    // Issue 16 (9): with every enemy gone the tamed wolf still follows the hero, and stops running beside it.
+    // With every enemy gone the tamed wolf still follows the hero, and stops running beside it.
     [Fact]
     public void TamedWolfFollowsTheHeroWithNoEnemyLeft()
     {
@@ -267,7 +267,7 @@ public class LevelTests : Play
         Assert.False(Get<Animator>("TamedWolf").GetBool("runBool"));
     }
 
-    // Issue 16 (5, 6, 12, 13, 15): a bite below a monster's damage reduction still takes 1 life and shows 1.
+    // A bite below a monster's damage reduction still takes 1 life and shows 1.
     [Fact]
     public void BiteBelowTheDamageReductionStillTakesOneLife()
     {
@@ -286,7 +286,7 @@ public class LevelTests : Play
         }
     }
 
-    // Job 20: only the hero opens a chest; it opens once, dropping five coins and its loot rolls.
+    // Only the hero opens a chest; it opens once, dropping five coins and its loot rolls.
     [Fact]
     public void TouchedChestOpensOnceDroppingFiveCoinsAndLoot()
     {
@@ -304,7 +304,7 @@ public class LevelTests : Play
         Assert.Equal(5, Count("GoldCoin(Clone)"));
     }
 
-    // Job 21: a coin the hero touched flies to the gold target, where it adds gold to the counter.
+    // A coin the hero touched flies to the gold target, where it adds gold to the counter.
     [Fact]
     public void CollectedCoinFliesToTheCounterAndAddsGold()
     {
@@ -322,7 +322,7 @@ public class LevelTests : Play
         Assert.Null(Find("GoldCoin(Clone)"));
     }
 
-    // Job 22: the hero touching the teleporter brings up the question.
+    // The hero touching the teleporter brings up the question.
     [Fact]
     public void TeleporterAsksTheHeroWhetherToLeave()
     {
@@ -334,7 +334,7 @@ public class LevelTests : Play
         Assert.NotNull(Find("Canvas/TeleporterQuestion"));
     }
 
-    // Job 23: the mage is the hero played, the camera follows it, only its learned skills' buttons show.
+    // The mage is the hero played, the camera follows it, only its learned skills' buttons show.
     [Fact]
     public void CameraFollowsTheMageAndOnlyLearnedSkillsShow()
     {
@@ -352,7 +352,7 @@ public class LevelTests : Play
         Assert.Null(Find("Canvas/Skills/ChopSkill"));
     }
 
-    // Job 24: dragging the joystick right walks the hero along +x at 6 times the stick; release stops it.
+    // Dragging the joystick right walks the hero along +x at 6 times the stick; release stops it.
     [Fact]
     public void JoystickWalksTheHeroUntilReleased()
     {
@@ -363,7 +363,7 @@ public class LevelTests : Play
         Near(0, at.z);
     }
 
-    // Issue 4: with Skill2 and a 15% chance to slow, about 15 of 100 bolts are ice bolts.
+    // With Skill2 and a 15% chance to slow, about 15 of 100 bolts are ice bolts.
     [Fact]
     public void AboutFifteenOfAHundredBoltsAreIceBolts()
     {
@@ -378,7 +378,7 @@ public class LevelTests : Play
         Assert.InRange(bolts.Count(b => (bool)Field(b.GetComponent<MageZauberkugel>(), "iceBoltBool")), 5, 30);
     }
 
-    // Issue 10, jobs 16 and 18: an ice bolt hurts the MobBoss, less its reduction, and slows it.
+    // An ice bolt hurts the MobBoss, less its reduction, and slows it.
     [Fact]
     public void IceBoltHurtsAndSlowsTheMobBoss()
     {
@@ -397,7 +397,7 @@ public class LevelTests : Play
         Assert.Equal(1.45f, (float)Field(boss.GetComponent<EnemyMovement>(), "speed"));
     }
 
-    // Issue 5 (2): the mushroom and golem bosses hit with their boss damage (a Warrior takes 70%).
+    // The mushroom and golem bosses hit with their boss damage (a Warrior takes 70%).
     [Fact]
     public void MushroomAndGolemBossesHitWithTheirBossDamage()
     {

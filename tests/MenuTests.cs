@@ -9,7 +9,7 @@ public class MenuTests : Play
 {
     static string Scene() { return SceneManager.GetActiveScene().name; }
 
-    // Job 1: with no saves the menu lists five free slots; the question dialog opens and closes.
+    // With no saves the menu lists five free slots; the question dialog opens and closes.
     [Fact]
     public void SlotMenuListsFreeSlotsAndOpensTheQuestion()
     {
@@ -22,7 +22,7 @@ public class MenuTests : Play
         Assert.Null(Find("SlotMenu/Question"));
     }
 
-    // Job 2: a short name shows the notice; a Warrior named Bob gets the class's stats and gear.
+    // A short name shows the notice; a Warrior named Bob gets the class's stats and gear.
     [Fact]
     public void CreatingAWarriorStoresItAndOpensTheHouse()
     {
@@ -49,7 +49,7 @@ public class MenuTests : Play
         Assert.Equal(new[] { "Chest", "Sword" }, GameInformation.EquippedList.Select(i => i.ItemName));
     }
 
-    // Issue 11: a hero created after another who crafted, learned skills and wore stats saves as a fresh one.
+    // A hero created after another who crafted, learned skills and wore stats saves as a fresh one.
     [Fact]
     public void HeroCreatedAfterAnotherStartsAfresh()
     {
@@ -66,7 +66,7 @@ public class MenuTests : Play
         Assert.StartsWith("  Level 0/10", Get<Text>("Skills/Mage/SkillDescr").text);
     }
 
-    // Job 3: the new hero is saved in the menu's chosen slot and the slot list reads it back.
+    // The new hero is saved in the menu's chosen slot and the slot list reads it back.
     [Fact]
     public void NewHeroIsSavedAndListedInItsSlot()
     {
@@ -97,7 +97,7 @@ public class MenuTests : Play
         Assert.Equal(new[] { "Chest", "Sword", "Ring" }, GameInformation.EquippedList.Select(i => i.ItemName));
     }
 
-    // Job 25: the hero's loading text pulses, then the survival level opens.
+    // The hero's loading text pulses, then the survival level opens.
     [Fact]
     public void LoadingScreenPulsesThenOpensSurvival()
     {
@@ -113,7 +113,7 @@ public class MenuTests : Play
         Assert.NotNull(Find("PlayerViking"));
     }
 
-    // Job 26: the banner is asked for unless ads were bought off.
+    // The banner is asked for unless ads were bought off.
     [Fact]
     public void BannerShowsUnlessAdsBoughtOff()
     {
@@ -124,7 +124,7 @@ public class MenuTests : Play
         finally { GameInformation.noAdsBool = false; }
     }
 
-    // Job 27: the shop outline always pulses; the stat and skill ones only while points are left.
+    // The shop outline always pulses; the stat and skill ones only while points are left.
     [Fact]
     public void OutlinesPulseOnlyWhilePointsAreLeft()
     {
