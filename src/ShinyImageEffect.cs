@@ -10,12 +10,12 @@ public class ShinyImageEffect : MonoBehaviour
 
     private Outline outline;    //target
     private float xr, xg, xb, xa; //colors
-    private bool xy;
+    private bool brightening;
 
     // Use this for initialization
     void Start()
     {
-        xy = false;
+        brightening = false;
         xr = .8f; xg = .8f; xb = .8f; xa = .5f;
         //set target
         outline = gameObject.GetComponent<Outline>();
@@ -38,7 +38,7 @@ public class ShinyImageEffect : MonoBehaviour
         // The colour is applied before stepping, so each frame shows the previous frame's value.
         outline.effectColor = new Color(xr, xg, xb, xa);
 
-        if (xr > .5f && !xy)
+        if (xr > .5f && !brightening)
         {
             xr -= .01f;
             xg -= .01f;
@@ -47,10 +47,10 @@ public class ShinyImageEffect : MonoBehaviour
 
         if (xr < .51f)
         {
-            xy = true;
+            brightening = true;
         }
 
-        if (xr < .93f && xy)
+        if (xr < .93f && brightening)
         {
             xr += .01f;
             xg += .01f;
@@ -59,7 +59,7 @@ public class ShinyImageEffect : MonoBehaviour
 
         if (xr > .92f)
         {
-            xy = false;
+            brightening = false;
         }
     }
 }

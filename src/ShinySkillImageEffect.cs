@@ -9,12 +9,12 @@ public class ShinySkillImageEffect : MonoBehaviour
 
     private Outline outline;    //target
     private float xr, xg, xb, xa; //colors
-    private bool xy;
+    private bool brightening;
 
     // Use this for initialization
     void Start()
     {
-        xy = false;
+        brightening = false;
         xr = .8f; xg = .8f; xb = .8f; xa = .5f;
         //set target
         outline = gameObject.GetComponent<Outline>();
@@ -40,7 +40,7 @@ public class ShinySkillImageEffect : MonoBehaviour
     {
         outline.effectColor = new Color(xr, xg, xb, xa);
 
-        if (xr > .5f && !xy)
+        if (xr > .5f && !brightening)
         {
             xr -= .01f;
             xg -= .01f;
@@ -49,10 +49,10 @@ public class ShinySkillImageEffect : MonoBehaviour
 
         if (xr < .51f)
         {
-            xy = true;
+            brightening = true;
         }
 
-        if (xr < .93f && xy)
+        if (xr < .93f && brightening)
         {
             xr += .01f;
             xg += .01f;
@@ -61,7 +61,7 @@ public class ShinySkillImageEffect : MonoBehaviour
 
         if (xr > .92f)
         {
-            xy = false;
+            brightening = false;
         }
     }
 }

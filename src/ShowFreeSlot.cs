@@ -11,7 +11,7 @@ public class ShowFreeSlot : MonoBehaviour
     public Text slot5;
     public GameObject questionImage;
 
-    private int x;
+    private int freeSlot;
     void Start ()
     {
         ShowSlots();
@@ -22,13 +22,13 @@ public class ShowFreeSlot : MonoBehaviour
     {
         GameInformation.PlayerName = null;
         SaveLoad.saveSlot = 0;
-        x = 0;
+        freeSlot = 0;
         if (File.Exists(Application.persistentDataPath + "/savedGames1.gd"))
         {
-            x = 10;
+            freeSlot = 10;
             SaveLoad.Load();
         }
-        if (GameInformation.PlayerName == null || x == 0)
+        if (GameInformation.PlayerName == null || freeSlot == 0)
         {
             slot1.text = "Free Slot";
         }
@@ -37,13 +37,13 @@ public class ShowFreeSlot : MonoBehaviour
             slot1.text = "Lvl: " + GameInformation.PlayerLevel + " " + GameInformation.PlayerName;
         }
         SaveLoad.saveSlot = 1;
-        x = 1;
+        freeSlot = 1;
         if (File.Exists(Application.persistentDataPath + "/savedGames2.gd"))
         {
-            x = 10;
+            freeSlot = 10;
             SaveLoad.Load();
         }
-        if (GameInformation.PlayerName == null || x == 1)
+        if (GameInformation.PlayerName == null || freeSlot == 1)
         {
             slot2.text = "Free Slot";
         }
@@ -52,13 +52,13 @@ public class ShowFreeSlot : MonoBehaviour
             slot2.text = "Lvl: " + GameInformation.PlayerLevel + " " + GameInformation.PlayerName;
         }
         SaveLoad.saveSlot = 2;
-        x = 2;
+        freeSlot = 2;
         if (File.Exists(Application.persistentDataPath + "/savedGames3.gd"))
         {
-            x = 10;
+            freeSlot = 10;
             SaveLoad.Load();
         }
-        if (GameInformation.PlayerName == null || x == 2)
+        if (GameInformation.PlayerName == null || freeSlot == 2)
         {
             slot3.text = "Free Slot";
         }
@@ -67,13 +67,13 @@ public class ShowFreeSlot : MonoBehaviour
             slot3.text = "Lvl: " + GameInformation.PlayerLevel + " " + GameInformation.PlayerName;
         }
         SaveLoad.saveSlot = 3;
-        x = 3;
+        freeSlot = 3;
         if (File.Exists(Application.persistentDataPath + "/savedGames4.gd"))
         {
-            x = 10;
+            freeSlot = 10;
             SaveLoad.Load();
         }
-        if (GameInformation.PlayerName == null || x == 3)
+        if (GameInformation.PlayerName == null || freeSlot == 3)
         {
             slot4.text = "Free Slot";
         }
@@ -82,13 +82,13 @@ public class ShowFreeSlot : MonoBehaviour
             slot4.text = "Lvl: " + GameInformation.PlayerLevel + " " + GameInformation.PlayerName;
         }
         SaveLoad.saveSlot = 4;
-        x = 4;
+        freeSlot = 4;
         if (File.Exists(Application.persistentDataPath + "/savedGames5.gd"))
         {
-            x = 10;
+            freeSlot = 10;
             SaveLoad.Load();
         }
-        if (GameInformation.PlayerName == null || x == 4)
+        if (GameInformation.PlayerName == null || freeSlot == 4)
         {
             slot5.text = "Free Slot";
     }
